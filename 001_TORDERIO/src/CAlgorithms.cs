@@ -245,7 +245,7 @@ namespace TORDERIO
             EffectiveQ( );
             switch ( m_ptype )
             {
-                case PoleType.DrilledPole:
+                case PoleType.DrilledShaft:
                     BHDrilled( );
                     break;
                 case PoleType.DirectEmbeddedPole:
@@ -381,7 +381,7 @@ namespace TORDERIO
                 double lE_g = m_es[ j ];
                 double pu = m_p_ult[ i ];
                 double mc = m_ssm[ i ];
-                if ( m_ptype == PoleType.DrilledPole )
+                if ( m_ptype == PoleType.DrilledShaft )
                 {
                     DrilledEqK( j, lE_g, pu, mc, out k_bh, out k_br, local_delta, theta );
                 }
@@ -741,7 +741,7 @@ namespace TORDERIO
                 es = m_es[ j ];
                 pu = m_p_ult[ i ];
                 mc = m_ssm[ i ];
-                if ( m_ptype == PoleType.DrilledPole )
+                if ( m_ptype == PoleType.DrilledShaft )
                 {
                     KDrilled( j, es, pu, mc, out ko, out ky, loc_z );
                 }
@@ -1146,7 +1146,7 @@ namespace TORDERIO
             // For drilled shafts, points above ground are prepended at negative depths. The point
             // nearest the load goes first, so the lists run from -m_stick down to the tip.
             // m_stick*10 points are added, and a value that is not a multiple of 0.1 is truncated.
-            if ( m_ptype == PoleType.DrilledPole )
+            if ( m_ptype == PoleType.DrilledShaft )
             {
                 double loc_y;
                 double wz = m_stick;
@@ -2382,7 +2382,7 @@ namespace TORDERIO
             double resultdepth = 0;
             double result = 0;
             double nextdepth = 0;
-            if ( m_ptype == PoleType.DrilledPole )
+            if ( m_ptype == PoleType.DrilledShaft )
             {
                 nextdepth = -m_stick;
             }
@@ -2452,7 +2452,7 @@ namespace TORDERIO
             double resultdepth = 0;
             double result = 0;
             double nextdepth = 0;
-            if ( m_ptype == PoleType.DrilledPole )
+            if ( m_ptype == PoleType.DrilledShaft )
             {
                 nextdepth = -m_stick;
             }

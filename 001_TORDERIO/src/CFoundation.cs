@@ -157,7 +157,7 @@ namespace TORDERIO
                 toReturn &= FoundationPoleType == other.FoundationPoleType;
                 toReturn &= DiameterOfShaft == other.DiameterOfShaft;
                 toReturn &= DepthOfEmbedment == other.DepthOfEmbedment;
-                if (FoundationPoleType == PoleType.EmbeddedFoundationPole)
+                if (FoundationPoleType == PoleType.DrilledShaft)
                 {
                     toReturn &= AboveGround == other.AboveGround;
                 }

@@ -158,7 +158,7 @@ namespace TORDERIO
         /// </summary>
         public override void GenerateConcrete()
         {
-            if (EqPoleType == PoleType.BaseFixedPole)
+            if (EqPoleType == PoleType.DrilledShaft)
             {
                 Input();
                 m_Qappl = m_UQappl;
@@ -403,7 +403,7 @@ namespace TORDERIO
 
                 double short_term = 0.0, long_term = 0.0;
 
-                if (EqPoleType == PoleType.BaseFixedPole)
+                if (EqPoleType == PoleType.DrilledShaft)
                 {  // For cohesion and cohesionless
                     short_term = c * per;
                     long_term = Sigma_c * per;
@@ -551,7 +551,7 @@ namespace TORDERIO
             double area = Math.Atan(1) * m_B * m_B;
             // need to reduce by void volume below water
             m_eff_weight = 0;
-            if (EqPoleType == PoleType.BaseFixedPole)
+            if (EqPoleType == PoleType.DrilledShaft)
             {
                 m_eff_weight = .15 * area * (m_D + m_stick);
                 if (m_D > m_zw)

@@ -142,9 +142,9 @@ namespace TORDERIO
         {
             if (CSystemState.MainForm.ActiveControl == CSystemState.MainForm.treeLibraries)
             {
-                Init((TreeStateContainer.NewNodeHandlingMethod)(TreeStateContainer.NEW_EXPAND |
-                                                            TreeStateContainer.NEW_SELECT |
-                                                            TreeStateContainer.COLLAPSE_OLD));
+                Init((TreeStateContainer.NewNodeHandlingMethod.ExpandParent |
+                                                            TreeStateContainer.NewNodeHandlingMethod.MakeSelected |
+                                                            TreeStateContainer.NewNodeHandlingMethod.CollapseOld));
             }
             else
             {

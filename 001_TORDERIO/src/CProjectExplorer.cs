@@ -255,7 +255,7 @@ namespace TORDERIO
                 m_ProjectExplorer.Nodes[0].Nodes[projectNodeIndex].Nodes[structureNodeIndex].Nodes[caseIndex].Nodes.Add(backfillNode);
             }
 
-            if (caseToAdd.DirectEmbedded == PoleType.EmbeddedPole && CSystemState.ConcreteCollection.ContainsKey(ConcreteID))
+            if (caseToAdd.DirectEmbedded == PoleType.DrilledShaft && CSystemState.ConcreteCollection.ContainsKey(ConcreteID))
             {
                 CConcrete concrete = CSystemState.ConcreteCollection[ConcreteID];
                 CConcreteNode concreteNode = new CConcreteNode(concrete, concrete.ConcreteName, CSystemState.MainForm.contextMenuConcreteNode);
@@ -690,7 +690,7 @@ namespace TORDERIO
                                 // rely on a non-null value.
                                 if (reader.IsDBNull(2)) caseToAdd.Description = "";
                                 else caseToAdd.Description = reader.GetString(2);
-                                caseToAdd.DirectEmbedded = (CCase.PoleType)reader.GetInt16(3);
+                                caseToAdd.DirectEmbedded = (PoleType)reader.GetInt16(3);
                                 // The IDs are read as 32-bit values and widened to Int64 to match
                                 // the dictionary key type.
                                 Int64 foundationID = reader.GetInt32(4);
@@ -753,7 +753,7 @@ namespace TORDERIO
                                     CSystemState.DefaultCaseData = caseToAdd;                            
                                     // The default case is marked INVALID so it matches neither
                                     // pole type.
-                                    caseToAdd.DirectEmbedded = CCase.PoleType.INVALID;
+                                    caseToAdd.DirectEmbedded = PoleType.INVALID;
 
                                     // Special Case: for some reason the "Unnamed case was tagged with a geotechical ID, 
                                     // giving it some data instead of nothing at all... fix this.
@@ -868,7 +868,7 @@ namespace TORDERIO
                                 foundation.DiameterOfShaft = reader.GetDoubleOrNaN(6);
                                 // The stored pole type is cast directly; it is not checked against
                                 // the enum.
-                                foundation.FoundationPoleType = (CCase.PoleType)reader.GetInt16(7);
+                                foundation.FoundationPoleType = (PoleType)reader.GetInt16(7);
 
                                 // Add the foundation to the collection
                                 CSystemState.FoundationCollection.Add(foundation.FoundationID, foundation);
@@ -1393,7 +1393,7 @@ namespace TORDERIO
         /// </summary>
         public static void OnDatabaseChangedEvent()
         {
-            Init(false, TreeStateContainer.NewNodeHandlingMethod.ExpandAll);
+            Init(false, TreeStateContainer.NewNodeHandlingMethod.ExpandParent);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace TORDERIO
 			Empty,
 			new CTxTextControlDocTypes("PDF", "*.pdf", StreamType.AdobePDF, "A4E3C909-02C4-4FE7-806D-209461F706A5"),
 			new CTxTextControlDocTypes("HTML", "*.html;*.htm", StreamType.HTMLFormat, "DD1D0472-68AF-4A4C-885F-5630B8BCA001"),
-			new CTxTextControlDocTypes("Word", "*.docx", StreamType.WordprocessingML, "9CEC93B5-2708-41F4-A774-5TORDERIO6158D59B"),
+			new CTxTextControlDocTypes("Word", "*.docx", StreamType.WordprocessingML, "9CEC93B5-2708-41F4-A774-5D0E6158D59B"),
 			new CTxTextControlDocTypes("Word 97-2003", "*.doc", StreamType.MSWord, "F6883F8B-2AD8-429A-ACCA-7700FD7DB538"),
 			new CTxTextControlDocTypes("Rich Text Format", "*.rtf", StreamType.RichTextFormat, "A020E09A-29AB-47EE-91A4-9480E701C585"),
 			new CTxTextControlDocTypes("Plain Text", "*.txt", StreamType.PlainText, "0D9DEC42-A937-4F27-8834-B1A264CFCB5A"),

@@ -1,6 +1,5 @@
 using System;
 using com.garravan.Client.Sample;
-using com.garravan.Client.Exceptions;
 using com.garravan.Client.Licensing;
 
 namespace TORDERIO

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using TORDERIO;
-using SollaNoEDMS;
 
 using Microsoft.Extensions.Configuration;
 

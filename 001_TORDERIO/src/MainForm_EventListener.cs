@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 
 
-using Microsoft.Office.Interop.Excel;
-using org.in2bits.MyXls;
 
-using SollaNoEDMS;
 
 
 

@@ -1,4 +1,3 @@
-using TORDERIO.Singletons;
 using System;
 using System.Windows.Forms;
 
@@ -223,7 +222,7 @@ namespace TORDERIO
 
             foreach (CLicenseInfo license in CToolControl.GetAllLicenseInformation())
             {
-                if (license.Tool == ValvaLioTool.None)
+                if (license.Tool == CToolControl.ToolName.None)
                     continue;
 
                 // Trial licences are counted here even when hidden. Whether validFound is zero

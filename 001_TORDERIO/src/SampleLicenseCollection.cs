@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.garravan.Client.Sample;
 using com.garravan.Client.Licensing;
-using com.garravan.Client.Exceptions;
-using com.garravan.Client.Validation;
 using NLog;
 
 

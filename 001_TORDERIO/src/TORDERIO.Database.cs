@@ -2435,23 +2435,23 @@ namespace TORDERIO
 						{
 							// delete all cases
 							CSystemState.CaseCollection.Remove(StructureMaps[j].CaseID);
-							OleDbCommand cmdData = new OleDbCommand(
+							OleDbCommand cmdCase = new OleDbCommand(
 								"DELETE FROM Cases " +
 								"WHERE CaseID = " + StructureMaps[j].CaseID.ToString() + ";" , m_dbConnTORDERIO, transaction);
-							cmdData.ExecuteNonQuery();
+							cmdCase.ExecuteNonQuery();
 							// delete the structure
 							CSystemState.StructureCollection.Remove(ProjectMaps[i].StructureID);
-							cmdData = new OleDbCommand(
+							cmdCase = new OleDbCommand(
 								"DELETE FROM Structures " +
 								"WHERE StructureID = " + ProjectMaps[i].StructureID.ToString() +
 								";", m_dbConnTORDERIO, transaction );
-							cmdData.ExecuteNonQuery();
+							cmdCase.ExecuteNonQuery();
 							// delete the StructureMap entry
-							cmdData = new OleDbCommand(
+							cmdCase = new OleDbCommand(
 								"DELETE FROM StructureMap " +
 								"WHERE StructureID = " + StructureMaps[j].StructureID.ToString() +
 								";", m_dbConnTORDERIO, transaction );
-							cmdData.ExecuteNonQuery();
+							cmdCase.ExecuteNonQuery();
 							// The index is decremented after RemoveAt so that the element shifted
 							// into position j is examined next, rather than skipped.
 							StructureMaps.RemoveAt(j--);

@@ -38,7 +38,7 @@ namespace TORDERIO
             /// The values are powers of two so they can be combined with |. Nothing is 1, not 0, so
             /// it still sets a bit but matches none of the checks.
             /// </summary>
-            Nothing = 1, ExpandParent = 2, MakeSelected = 4, EnsureVisable = 8
+            Nothing = 1, ExpandParent = 2, MakeSelected = 4, EnsureVisable = 8, CollapseOld = 16
         }
 
         // Internal "node" object

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using TORDERIO.Validation;
-using BRAVEBEX;
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -659,7 +658,7 @@ namespace TORDERIO
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum uplift with associated shear load name", txtAxialUpliftName),
                                                 " is missing"));
             }
-            else if (!BRAVEBEX.CSystemState.IsAlphanumeric(txtAxialUpliftName.Text))
+            else if (!CSystemState.IsAlphanumeric(txtAxialUpliftName.Text))
             {
                 ValidationDisplay.AddMessage(new TORDERIO.Validation.ValidationMessage(ValidationGroup_AxialUpliftName, "IllegalChar", TORDERIO.Validation.ValidationSeverity.Blocker,
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum uplift with associated shear load name", txtAxialUpliftName),
@@ -736,7 +735,7 @@ namespace TORDERIO
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum Compression with associated shear load name", txtAxialCompressionName),
                                                 " is missing"));
             }
-            else if (!BRAVEBEX.CSystemState.IsAlphanumeric(txtAxialCompressionName.Text))
+            else if (!CSystemState.IsAlphanumeric(txtAxialCompressionName.Text))
             {
                 ValidationDisplay.AddMessage(new TORDERIO.Validation.ValidationMessage(ValidationGroup_AxialCompressionName, "IllegalChar", TORDERIO.Validation.ValidationSeverity.Blocker,
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum Compression with associated shear load name", txtAxialCompressionName),
@@ -807,7 +806,7 @@ namespace TORDERIO
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum uplift with associated shear load name", txtShearUpliftName),
                                                 " is missing"));
             }
-            else if (!BRAVEBEX.CSystemState.IsAlphanumeric(txtShearUpliftName.Text))
+            else if (!CSystemState.IsAlphanumeric(txtShearUpliftName.Text))
             {
                 ValidationDisplay.AddMessage(new TORDERIO.Validation.ValidationMessage(ValidationGroup_ShearUpliftName, "IllegalChar", TORDERIO.Validation.ValidationSeverity.Blocker,
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum uplift with associated shear load name", txtShearUpliftName),
@@ -878,7 +877,7 @@ namespace TORDERIO
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum Compression with associated shear load name", txtShearCompressionName),
                                                 " is missing"));
             }
-            else if (!BRAVEBEX.CSystemState.IsAlphanumeric(txtShearCompressionName.Text))
+            else if (!CSystemState.IsAlphanumeric(txtShearCompressionName.Text))
             {
                 ValidationDisplay.AddMessage(new TORDERIO.Validation.ValidationMessage(ValidationGroup_ShearCompressionName, "IllegalChar", TORDERIO.Validation.ValidationSeverity.Blocker,
                                                 "The ", new TORDERIO.Validation.FieldReference("maximum Compression with associated shear load name", txtShearCompressionName),

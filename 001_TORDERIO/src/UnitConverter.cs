@@ -44,7 +44,7 @@ namespace TORDERIO
 
             /// <summary>
             /// False for entries made up by GetConversion for unknown units, since those are marked
-            /// Unspecified.
+            /// UseProjectSettings (no unit system).
             /// </summary>
             public bool IsValid
             {
@@ -339,9 +339,9 @@ namespace TORDERIO
             if (conversions.ContainsKey(units))
                 return conversions[units];
 
-            // Unknown units get a 1:1 self-conversion marked Unspecified, so callers never receive
+            // Unknown units get a 1:1 self-conversion marked UseProjectSettings (no unit system), so callers never receive
             // null.
-            return new Conversion(units, units, 1, MeasurementUnits.Unspecified);
+            return new Conversion(units, units, 1, MeasurementUnits.UseProjectSettings);
         }
 
         /// <summary>

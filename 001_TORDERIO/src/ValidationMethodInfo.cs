@@ -292,7 +292,7 @@ namespace TORDERIO
 
 				if( _validationOnAction == Actions.ValueChanged )
 					box.SelectedValueChanged += Handler;
-				else if( _validationOnAction == Actions.TextChanged || _validationOnAction == Actions.Unspecified && box.DropDownStyle == ComboBoxStyle.DropDown )
+				else if( _validationOnAction == Actions.TextChanged || _validationOnAction == Actions.Default && box.DropDownStyle == ComboBoxStyle.DropDown )
 					box.TextChanged += Handler;
 				else 
 					box.SelectedIndexChanged += Handler;
@@ -364,7 +364,7 @@ namespace TORDERIO
 
 				if( _validationOnAction == Actions.ValueChanged )
 					box.SelectedValueChanged -= Handler;
-				else if( _validationOnAction == Actions.TextChanged || _validationOnAction == Actions.Unspecified && box.DropDownStyle == ComboBoxStyle.DropDown )
+				else if( _validationOnAction == Actions.TextChanged || _validationOnAction == Actions.Default && box.DropDownStyle == ComboBoxStyle.DropDown )
 					box.TextChanged -= Handler;
 				else
 					box.SelectedIndexChanged -= Handler;

@@ -1,4 +1,3 @@
-using TORDERIO.Calc;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

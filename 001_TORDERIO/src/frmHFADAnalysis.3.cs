@@ -1,14 +1,10 @@
-using PhysicalProperties;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Geotechnical;
-using HFADWrapper;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
 using NLog;
-using ProgressForm;
 using TORDERIO;
 using TORDERIO.Validation;
 namespace TORDERIO

@@ -142,7 +142,7 @@ namespace TORDERIO
             TORDERIOAlgorithm = HFADAlgorithm = new CMultiAlgorithms<CHFADAlgorithms>(2);
             // A null control is registered for this validator, so it is bound to no input field on
             // the form and checks the active load data as a whole before analysis runs.
-            validationList.Add(new frmAnalysis.ValidationMethodInfo((Control)null, new frmAnalysis.ValidationHandler(ValidateActiveLoadData)));
+            validationList.Add(new ValidationMethodInfo((Control)null, new ValidationHandler(ValidateActiveLoadData)));
         }
     }
 }

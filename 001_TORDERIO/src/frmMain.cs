@@ -3468,12 +3468,12 @@ namespace TORDERIO
 
         /// <summary>
         /// With no case selected both menus stay enabled. Backfill is disabled only for
-        /// NoLongerUsedDirectEmbedded, and concrete is enabled only for DrilledShaft.
+        /// DrilledShaft, and concrete is enabled only for DrilledShaft.
         /// </summary>
         private void contextMenuCaseNode_Opening(object sender, CancelEventArgs e)
         {
             bool enableBackfill = (m_SelectedCase == null ||
-                 m_SelectedCase.DirectEmbedded != PoleType.NoLongerUsedDirectEmbedded);
+                 m_SelectedCase.DirectEmbedded != PoleType.DrilledShaft);
             NewBackfillMenuItem.Enabled = enableBackfill;
             assignBackfillToolStripMenuItem.Enabled = enableBackfill;
             backfillToolStripMenuItem.Enabled = enableBackfill;

@@ -2221,7 +2221,7 @@ namespace TORDERIO
                             // labelled ground level. For example, 0.009 gives 0.
                             if ((int)(m_PlotDepth[index] * 100) == 0)
                                 table.Cells.GetItem(i, 1).Text = "Ground Level (0)";
-                            else if (index == 0 && m_Algorithms.EqPoleType == CAlgorithms.PoleType.Cantilever)
+                            else if (index == 0 && m_Algorithms.EqPoleType == PoleType.DrilledShaft)
                                 table.Cells.GetItem(i, 1).Text = "Top of Stick (" + (m_PlotDepth[index]).ToString("0.#") + ")";
                             else if (index >= m_PlotDepth.Count - 1)
                                 table.Cells.GetItem(i, 1).Text = m_PlotDepth[index].ToString("0.#");
@@ -2240,7 +2240,7 @@ namespace TORDERIO
 
                             if ((int)(m_PlotDepth[index] * 100) == 0)
                                 table.Cells.GetItem(i, 1).Text = "Ground Level (0.0)";
-                            else if (index == 0 && m_Algorithms.EqPoleType == CAlgorithms.PoleType.Cantilever)
+                            else if (index == 0 && m_Algorithms.EqPoleType == PoleType.DrilledShaft)
                                 table.Cells.GetItem(i, 1).Text = "Top of Stick (" + (UnitConverter.convert(m_PlotDepth[index], "ft", "m")).ToString("0.#") + ")";
                             else if (index >= m_PlotDepth.Count - 1)
                                 table.Cells.GetItem(i, 1).Text = (UnitConverter.convert(m_PlotDepth[index], "ft", "m")).ToString("0.0#");
@@ -2256,7 +2256,7 @@ namespace TORDERIO
                         }
                         // For a cantilever the first step goes from the top of the stick to the
                         // next whole unit of depth. After that, steps are ten samples.
-                        if (index == 0 && m_Algorithms.EqPoleType == CAlgorithms.PoleType.Cantilever)
+                        if (index == 0 && m_Algorithms.EqPoleType == PoleType.DrilledShaft)
                         {
                             double totalDecifeet = Math.Abs(m_PlotDepth[index]);
                             double justFeet = Math.Floor(Math.Abs(m_PlotDepth[index]));

@@ -1,4 +1,3 @@
-using TORDERIO.Structs;
 using NLog;
 using System;
 using System.Collections.Generic;

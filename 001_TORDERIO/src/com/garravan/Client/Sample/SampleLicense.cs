@@ -10,22 +10,18 @@ using System.Reflection;
 using System.IO;
 using System.Management;
 using Aladdin.HASP;
-using SollaNoEDMS.WebServiceReference;
 using TORDERIO;
-using org.in2bits.MyXls;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using SollaNoEDMS;
 
 
 using com.garravan.Client.Licensing;
 using com.garravan.Client.WebService.XmlActivationService;
 using com.garravan.Client.WebService.XmlLicenseFileService;
-using com.garravan.Client.WebService.XmlLicenseInfoService;
 
 namespace com.garravan.Client.Sample
 {
-    public class SampleLicense : License
+    public class SampleLicense : com.garravan.Client.Licensing.License
     {
         public SampleLicense(string Differentiator)
             :base(

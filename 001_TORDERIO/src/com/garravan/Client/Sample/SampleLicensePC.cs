@@ -5,6 +5,7 @@ using com.garravan.Client.Licensing;
 using com.garravan.Client.WebService.XmlActivationService;
 using System.Windows.Forms;
 using TORDERIO;
+using static TORDERIO.CToolControl;
 
 namespace com.garravan.Client.Sample
 {

@@ -10,7 +10,6 @@ using com.garravan.Client.Licensing.Network;
 using com.garravan.Client.WebService.XmlActivationService;
 using com.garravan.Client.WebService.XmlNetworkFloatingService;
 using com.garravan.Client.Licensing;
-using com.garravan.Client.Utils;
 using NLog;
 using System.Linq;
 

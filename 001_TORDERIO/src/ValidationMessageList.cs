@@ -356,7 +356,7 @@ namespace TORDERIO
 			// document is dropped and DocumentCompleted fires again for the new spans.
 			Navigate( "about:blank" );
 			// ReSharper disable once AssignNullToNotNullAttribute
-			Document.Write( string.Empty );
+			Document?.Write( string.Empty );
 			DocumentText = sb.ToString();
 
 			// Growing or shrinking the parent by this control's size keeps the rest of the form

@@ -1,0 +1,26 @@
+namespace TORDERIO{
+    partial class frmSelectGeotechnical{
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // frmSelectGeotechnical
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
+            this.ClientSize = new System.Drawing.Size(384, 339);
+            this.Name = "frmSelectGeotechnical";
+            this.Text = "Select Geotechnical";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

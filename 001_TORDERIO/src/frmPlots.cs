@@ -395,7 +395,7 @@ namespace TORDERIO
                 // Loaded after the series and markers exist, so the saved appearance is applied on
                 // top of the defaults set above. The name-based path must match the one used by
                 // the save in cmdChartEditor_Click.
-                chartDeflection_Nevron.Serializer.LoadControlStateFromFile(DBPath + "\\" + chartDeflection_Nevron.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                chartDeflection_Nevron.Serializer.LoadControlStateFromFile(Path.Combine(DBPath, chartDeflection_Nevron.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
                 System.Windows.Forms.DataVisualization.Charting.Series S2 = new System.Windows.Forms.DataVisualization.Charting.Series();
                 S2.ChartType = SeriesChartType.Line;
@@ -414,7 +414,7 @@ namespace TORDERIO
                 AddMarker_Nevron(chartPressure_Nevron.Charts[0].Axis(StandardAxis.PrimaryX), "Maximum Lateral Pressure", algorithm.PlotLateralPressure.Max(),
                 "ksf", "kPa", System.Drawing.ContentAlignment.BottomLeft);
 
-                chartPressure_Nevron.Serializer.LoadControlStateFromFile(DBPath + "\\" + chartPressure_Nevron.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                chartPressure_Nevron.Serializer.LoadControlStateFromFile(Path.Combine(DBPath, chartPressure_Nevron.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
                 System.Windows.Forms.DataVisualization.Charting.Series S3 = new System.Windows.Forms.DataVisualization.Charting.Series();
                 S3.ChartType = SeriesChartType.Line;
@@ -439,7 +439,7 @@ namespace TORDERIO
                 AddMarker_Nevron(chartShear_Nevron.Charts[0].Axis(StandardAxis.PrimaryY), "Minimum Internal Shear Depth", minimum_Shear_Depth,
                 "ft", "m", System.Drawing.ContentAlignment.BottomCenter);
 
-                chartShear_Nevron.Serializer.LoadControlStateFromFile(DBPath + "\\" + chartShear_Nevron.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                chartShear_Nevron.Serializer.LoadControlStateFromFile(Path.Combine(DBPath, chartShear_Nevron.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
                 System.Windows.Forms.DataVisualization.Charting.Series S4 = new System.Windows.Forms.DataVisualization.Charting.Series();
                 S4.ChartType = SeriesChartType.Line;
@@ -460,7 +460,7 @@ namespace TORDERIO
                 AddMarker_Nevron(chartMoment_Nevron.Charts[0].Axis(StandardAxis.PrimaryY), "Maximum Moment Depth", maximum_Moment_Depth,
                 "ft", "m", System.Drawing.ContentAlignment.BottomLeft);
 
-                chartMoment_Nevron.Serializer.LoadControlStateFromFile(DBPath + "\\" + chartMoment_Nevron.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                chartMoment_Nevron.Serializer.LoadControlStateFromFile(Path.Combine(DBPath, chartMoment_Nevron.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
                 System.Windows.Forms.DataVisualization.Charting.Series S5 = new System.Windows.Forms.DataVisualization.Charting.Series();
                 S5.ChartType = SeriesChartType.Line;
@@ -488,7 +488,7 @@ namespace TORDERIO
                 AddMarker_Nevron(chartDetailedPerformance_Nevron.Charts[0].Axis(StandardAxis.PrimaryX), "Total Displacement", algorithm.ResActualTotalDisplacement,
                 "in", "cm", System.Drawing.ContentAlignment.BottomLeft);
 
-                chartDetailedPerformance_Nevron.Serializer.LoadControlStateFromFile(DBPath + "\\" + chartDetailedPerformance_Nevron.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                chartDetailedPerformance_Nevron.Serializer.LoadControlStateFromFile(Path.Combine(DBPath, chartDetailedPerformance_Nevron.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
                 // The markers dialog serves only HFAD and TFAD.
                 cmdMarkers.Visible = false;
@@ -1848,7 +1848,7 @@ namespace TORDERIO
                 DBPath = Path.GetDirectoryName(DBPath);
 
                 // Save the properties the user edited
-                SelectedNevronChart.Serializer.SaveControlStateToFile(DBPath + "\\" + SelectedNevronChart.Charts[0].Name + ".xml", PersistencyFormat.Xml, new NAppearanceSerializationFilter());
+                SelectedNevronChart.Serializer.SaveControlStateToFile(Path.Combine(DBPath, SelectedNevronChart.Charts[0].Name + ".xml"), PersistencyFormat.Xml, new NAppearanceSerializationFilter());
 
             }
 

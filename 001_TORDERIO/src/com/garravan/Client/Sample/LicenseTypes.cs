@@ -25,6 +25,8 @@ namespace com.garravan.Client.Sample
         /// <summary>
         /// Stored codes are compared by number, so these values must not be renumbered.
         /// </summary>
-        Cloud_License = 4
+        Cloud_License = 4,
+
+        Evaluation = 11  // Evaluation (trial) license, outside the fixed codes and the gap after them
     }
 }

@@ -17,6 +17,8 @@ namespace com.garravan.Client.Sample
         bool m_IsUpdateLicense = false;
         static WebServiceHelper m_WebServiceHelper = new WebServiceHelper();
 
+        public SampleLicensePC() : base(LicenseConfiguration.SystemIdentifierAlgorithms) { }
+
         /// <summary>
         /// This method returns a boolean value representing whether or not to attempt a refresh of the license with GarraVan.
         /// </summary>

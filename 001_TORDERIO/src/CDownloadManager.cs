@@ -515,10 +515,11 @@ namespace TORDERIO
         {
             timeElapsed += DateTime.Now - downloadStarted;
 
-            if (DownloadFinished != null) DownloadFinished(this);
-
             strResponse.Close();
             strLocal.Close();
+
+            // Raised after the file is closed, so a listener can open (run) it at once.
+            if (DownloadFinished != null) DownloadFinished(this);
         }
         #endregion
 

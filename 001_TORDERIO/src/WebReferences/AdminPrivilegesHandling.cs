@@ -4,28 +4,28 @@ namespace TORDERIO.WebReferences
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://www.service.example")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
     public partial class GetSubscriptionInformationRequestBody
     {
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public ulong keyID;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int ToolID;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public System.DateTime subscriptionExp;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string MaxVersion;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string MinVersion;
 
         public GetSubscriptionInformationRequestBody()
@@ -46,24 +46,24 @@ namespace TORDERIO.WebReferences
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://www.service.example")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
     public partial class GetSubscriptionInformationResponseBody
     {
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public bool GetSubscriptionInformationResult;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public System.DateTime subscriptionExp;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string MaxVersion;
 
         /// <remarks/>
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string MinVersion;
 
         public GetSubscriptionInformationResponseBody()

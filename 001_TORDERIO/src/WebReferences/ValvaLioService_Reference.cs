@@ -48,19 +48,19 @@ namespace TORDERIO.WebReferences {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class GetNewestVersionResult {
+    public partial class GetNewestVersionResponseBody {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public System.Xml.XmlNode @string { get; set; }
+        public string GetNewestVersionResult;
         
         /// <remarks/>
-        public GetNewestVersionResult() {
+        public GetNewestVersionResponseBody() {
         }
         
         /// <remarks/>
-        public GetNewestVersionResult(System.Xml.XmlNode @string) {
-            this.@string = @string;
+        public GetNewestVersionResponseBody(string GetNewestVersionResult) {
+            this.GetNewestVersionResult = GetNewestVersionResult;
         }
     }
 
@@ -69,19 +69,19 @@ namespace TORDERIO.WebReferences {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class GetInstallURLByVersionResult {
+    public partial class GetInstallURLByVersionResponseBody {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public System.Xml.XmlNode @string { get; set; }
+        public string GetInstallURLByVersionResult;
         
         /// <remarks/>
-        public GetInstallURLByVersionResult() {
+        public GetInstallURLByVersionResponseBody() {
         }
         
         /// <remarks/>
-        public GetInstallURLByVersionResult(System.Xml.XmlNode @string) {
-            this.@string = @string;
+        public GetInstallURLByVersionResponseBody(string GetInstallURLByVersionResult) {
+            this.GetInstallURLByVersionResult = GetInstallURLByVersionResult;
         }
     }
     
@@ -111,19 +111,19 @@ namespace TORDERIO.WebReferences {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class GetDatabaseVersionResult {
+    public partial class GetDatabaseVersionResponseBody {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public System.Xml.XmlNode @string { get; set; }
+        public int GetDatabaseVersionResult;
         
         /// <remarks/>
-        public GetDatabaseVersionResult() {
+        public GetDatabaseVersionResponseBody() {
         }
         
         /// <remarks/>
-        public GetDatabaseVersionResult(System.Xml.XmlNode @string) {
-            this.@string = @string;
+        public GetDatabaseVersionResponseBody(int GetDatabaseVersionResult) {
+            this.GetDatabaseVersionResult = GetDatabaseVersionResult;
         }
     }
     
@@ -147,6 +147,10 @@ namespace TORDERIO.WebReferences {
         public string MD5;
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string version;
+
+        /// <remarks/>
         public GetInstallURLByVersionRequestBody() {
         }
         
@@ -158,37 +162,6 @@ namespace TORDERIO.WebReferences {
         }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class GetSubscriptionInformationRequestBody {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public System.DateTime dt;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string GUID;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string MD5;
-
-        /// <remarks/>
-        public GetSubscriptionInformationRequestBody() {
-        }
-        
-        /// <remarks/>
-        public GetSubscriptionInformationRequestBody(System.DateTime dt, string GUID, string MD5) {
-            this.dt = dt;
-            this.GUID = GUID;
-            this.MD5 = MD5;
-        }
-    }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.service.example")]
@@ -215,6 +188,10 @@ namespace TORDERIO.WebReferences {
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string VERSION;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string valvaLioVersion;
 
         /// <remarks/>
         public GetDatabaseVersionRequestBody() {
@@ -281,14 +258,14 @@ namespace TORDERIO.WebReferences {
     public partial class GetNewestVersionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetNewestVersionResponse", Namespace="http://www.service.example", Order=0)]
-        public GetNewestVersionResult Body;
+        public GetNewestVersionResponseBody Body;
         
         /// <remarks/>
         public GetNewestVersionResponse() {
         }
         
         /// <remarks/>
-        public GetNewestVersionResponse(GetNewestVersionResult Body) {
+        public GetNewestVersionResponse(GetNewestVersionResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -323,14 +300,14 @@ namespace TORDERIO.WebReferences {
     public partial class GetInstallURLByVersionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetInstallURLByVersionResponse", Namespace="http://www.service.example", Order=0)]
-        public GetInstallURLByVersionResult Body;
+        public GetInstallURLByVersionResponseBody Body;
         
         /// <remarks/>
         public GetInstallURLByVersionResponse() {
         }
         
         /// <remarks/>
-        public GetInstallURLByVersionResponse(GetInstallURLByVersionResult Body) {
+        public GetInstallURLByVersionResponse(GetInstallURLByVersionResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -365,14 +342,14 @@ namespace TORDERIO.WebReferences {
     public partial class GetSubscriptionInformationResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetSubscriptionInformationResponse", Namespace="http://www.service.example", Order=0)]
-        public GetSubscriptionInformationResult Body;
+        public GetSubscriptionInformationResponseBody Body;
         
         /// <remarks/>
         public GetSubscriptionInformationResponse() {
         }
         
         /// <remarks/>
-        public GetSubscriptionInformationResponse(GetSubscriptionInformationResult Body) {
+        public GetSubscriptionInformationResponse(GetSubscriptionInformationResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -407,14 +384,14 @@ namespace TORDERIO.WebReferences {
     public partial class GetDatabaseVersionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetDatabaseVersionResponse", Namespace="http://www.service.example", Order=0)]
-        public GetDatabaseVersionResult Body;
+        public GetDatabaseVersionResponseBody Body;
         
         /// <remarks/>
         public GetDatabaseVersionResponse() {
         }
         
         /// <remarks/>
-        public GetDatabaseVersionResponse(GetDatabaseVersionResult Body) {
+        public GetDatabaseVersionResponse(GetDatabaseVersionResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -448,18 +425,23 @@ namespace TORDERIO.WebReferences {
     public interface ValvaLioServiceSoap {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.service.example/GetNetworkTime", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         System.DateTime GetNetworkTime();
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.service.example/GetNewestVersion", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         TORDERIO.WebReferences.GetNewestVersionResponse GetNewestVersion(TORDERIO.WebReferences.GetNewestVersionRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.service.example/GetInstallURLByVersion", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         TORDERIO.WebReferences.GetInstallURLByVersionResponse GetInstallURLByVersion(TORDERIO.WebReferences.GetInstallURLByVersionRequest request);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://www.service.example/GetSubscriptionInformation", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         TORDERIO.WebReferences.GetSubscriptionInformationResponse GetSubscriptionInformation(TORDERIO.WebReferences.GetSubscriptionInformationRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.service.example/GetDatabaseVersion", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         TORDERIO.WebReferences.GetDatabaseVersionResponse GetDatabaseVersion(TORDERIO.WebReferences.GetDatabaseVersionRequest request);
     }
 }

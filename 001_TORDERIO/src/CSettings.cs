@@ -37,7 +37,17 @@ namespace TORDERIO
 		public string DBPath { get; set; }
 		public MeasurementUnits Units { get; set; }
 		public DateTime LastVersionCheck { get; set; }
-		public Version IgnoredVersion { get; set; }
+		[XmlIgnore]public Version IgnoredVersion { get; set; }
+		/// <summary>
+		/// System.Version has no settable members for XmlSerializer, so the ignored version is kept
+		/// as its text.
+		/// </summary>
+		[XmlElement("IgnoredVersion")]
+		public string IgnoredVersionText
+		{
+			get { return IgnoredVersion == null ? null : IgnoredVersion.ToString(); }
+			set { IgnoredVersion = string.IsNullOrEmpty(value) ? null : new Version(value); }
+		}
 		[XmlIgnore]public CTxTextControlDocTypes DefaultDocType { get; set; }
 		public Guid DefaultDocTypeID
 		{

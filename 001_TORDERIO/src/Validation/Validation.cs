@@ -227,6 +227,24 @@ namespace TORDERIO.Validation
 		}
 	}
 
+	/// <summary>
+	/// Plain text of a message, the same in every unit system and format.
+	/// </summary>
+	public class StringLiteral : Part
+	{
+		public StringLiteral(string text)
+		{
+			Text = text;
+		}
+
+		public string Text { get; set; }
+
+		public override string ToString(MeasurementUnits units, MessageFormat Format = MessageFormat.HTML)
+		{
+			return Text;
+		}
+	}
+
 	public class UnitConditionalString : Part
 	{
 		public UnitConditionalString( string englishText, string metricText )

@@ -31,7 +31,7 @@ namespace com.garravan.Client.Sample
         /// <summary>
         /// Static, so every instance shares the same helper for creating web service objects.
         /// </summary>
-        private static WebServiceHelper m_WebServiceHelper;
+        private static WebServiceHelper m_WebServiceHelper = new WebServiceHelper();
 
         private bool m_IsUpdateLicense = false;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Microsoft.Extensions.Configuration;
 
 namespace TORDERIO
 {
@@ -641,6 +642,41 @@ namespace TORDERIO
             ((System.ComponentModel.ISupportInitialize)(this.dgvLicenses)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+    }
+
+    /// <summary>
+    /// Entry point: shows the loading splash and runs the main form. Config holds the settings
+    /// read from the environment.
+    /// Logging is set up by NLog.config beside the executable (file TORDERIO.log).
+    /// </summary>
+    public static class Program
+    {
+        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// The environment variables, with "__" read as the ":" section separator, so
+        /// TORDERIO__Paths__SettingsPathOverride gives TORDERIO:Paths:SettingsPathOverride.
+        /// </summary>
+        public static IConfiguration Config { get; } = ReadEnvironment();
+
+        private static IConfiguration ReadEnvironment()
+        {
+            var variables = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (System.Collections.DictionaryEntry variable in Environment.GetEnvironmentVariables())
+                variables[((string)variable.Key).Replace("__", ":")] = (string)variable.Value;
+            return new ConfigurationBuilder().AddInMemoryCollection(variables).Build();
+        }
+
+        [STAThread]
+        static void Main()
+        {
+            logger.Info("TORDERIO Tools {0} starting", CSystemState.GetVersionString(4));
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            frmSplashLoading.ShowSplash();
+            Application.Run(new frmMain());
+            NLog.LogManager.Shutdown();
         }
     }
 }

@@ -278,7 +278,7 @@ namespace TORDERIO
 				}
 
 				case "{{jquery}}":
-					return File.ReadAllText( AppDomain.CurrentDomain.BaseDirectory + "Assets\\jquery.js" );
+					return File.ReadAllText( Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "jquery.js") );
 
 				case "{{border-color}}":
 					return ColorToHex( SystemColors.ActiveBorder );
@@ -317,7 +317,7 @@ namespace TORDERIO
 
 			// The template must contain {{repeat}}...{{/repeat}}; the body between them is emitted
 			// once per message, in Group order.
-			string templateText = File.ReadAllText( AppDomain.CurrentDomain.BaseDirectory + "Templates\\ValidationMessageTemplate.html" );
+			string templateText = File.ReadAllText( Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "ValidationMessageTemplate.html") );
 			int repeatStartPosition = templateText.IndexOf( START_REPEAT, StringComparison.OrdinalIgnoreCase );
 
 			string head = templateText.Substring( 0, repeatStartPosition );

@@ -2512,6 +2512,75 @@ namespace TORDERIO
         }
 
         /// <summary>
+        /// Writes one row per ten tie-bar samples, starting at row 1 (the column headers are the
+        /// separate TieBarsHeader table). Each row shows depth, then concrete shear strength,
+        /// required steel strength and spacing for uplift and then for compression, and a nearby
+        /// maximum bar count of both cases. Without uplift/compression results nothing is written.
+        /// </summary>
+        private void HFADConcreteTable(int tableIndex)
+        {
+            if (m_dualAlgorithm == null)
+                return;
+
+            int pos = 0;
+            foreach (TXTextControl.Table table in DocTables)
+            {
+                if (pos == tableIndex)
+                {
+                    List<double> upliftSpacing = m_dualAlgorithm.TieBarSpacingUplift;
+                    List<double> compressionSpacing = m_dualAlgorithm.TieBarSpacingCompression;
+                    List<double> upliftSteelStrength = m_dualAlgorithm.RequiredSteelStrengthsUplift;
+                    List<double> compressionSteelStrength = m_dualAlgorithm.RequiredSteelStrengthsCompression;
+                    List<int> barCounts = CUtil.ListMerge<int>(m_dualAlgorithm.ResNoBarsListUplift, m_dualAlgorithm.ResNoBarsListCompression, Math.Max);
+                    int sampleCount = Math.Min(Math.Min(upliftSpacing.Count, compressionSpacing.Count), m_PlotDepth.Count);
+
+                    // MaxRowLimit is the template's row count less the spare row, taken before
+                    // rows are added.
+                    for (int row = 0, MaxRowLimit = table.Rows.Count - 1, TieBarsFoundRowIndex = 0; TieBarsFoundRowIndex < sampleCount && row < MaxRowLimit; TieBarsFoundRowIndex += 10, row++)
+                    {
+                        double[] values = {
+                            m_dualAlgorithm.ConcreteShearStrengthUplift, upliftSteelStrength[TieBarsFoundRowIndex], upliftSpacing[TieBarsFoundRowIndex],
+                            m_dualAlgorithm.ConcreteShearStrengthCompression, compressionSteelStrength[TieBarsFoundRowIndex], compressionSpacing[TieBarsFoundRowIndex] };
+                        bool english = CSystemState.Units == MeasurementUnits.English;
+
+                        table.Cells.GetItem(row + 1, 1).Text = english ? m_PlotDepth[TieBarsFoundRowIndex].ToString("0") : UnitConverter.convert(m_PlotDepth[TieBarsFoundRowIndex], "ft", "m").ToString(frmReport.doubleOutputFormat);
+                        for (int i = 0; i < values.Length; i++)
+                        {
+                            // Every third value is a spacing in inches; the others are strengths in kips.
+                            double value = english ? values[i] : (i % 3 == 2) ? UnitConverter.convert(values[i], "in", "cm") : UnitConverter.convert(values[i], "kips", "kN");
+                            table.Cells.GetItem(row + 1, i + 2).Text = value.ToString(frmReport.doubleOutputFormat);
+                        }
+
+                        // The largest bar count in an eleven-sample window around the row's sample,
+                        // as in MFADConcreteTable.
+                        int maxBarCountIn10Rows = 0;
+                        for (int checkBarRows = Math.Max(0, TieBarsFoundRowIndex - 5); checkBarRows <= TieBarsFoundRowIndex + 5 && checkBarRows < barCounts.Count; checkBarRows++)
+                        {
+                            maxBarCountIn10Rows = Math.Max(maxBarCountIn10Rows, barCounts[checkBarRows]);
+                        }
+                        table.Cells.GetItem(row + 1, 8).Text = maxBarCountIn10Rows.ToString("0");
+
+                        // Adds a spare row below the last one. Rows left empty are trimmed after
+                        // the loop.
+                        if (table.Rows.CanAdd)
+                        {
+                            table.Rows.GetItem(table.Rows.Count).Select();
+                            table.Rows.Add(TXTextControl.TableAddPosition.Below, 1);
+                        }
+                    }
+
+                    // Delete unused rows
+                    while (table.Rows.Count > 1 && table.Cells.GetItem(table.Rows.Count, 2).Text == "")
+                    {
+                        table.Rows.GetItem(table.Rows.Count).Select();
+                        table.Rows.Remove();
+                    }
+                }
+                pos++;
+            }
+        }
+
+        /// <summary>
         /// TFAD shares the HFAD concrete table layout and filler.
         /// </summary>
         private void TFADConcreteTable(int tableIndex)

@@ -467,6 +467,7 @@ namespace TORDERIO
             //
             this.cboUnitType.Size = new System.Drawing.Size(168, 28);
             this.cboUnitType.TabIndex = 15;
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
 
             // 
             // tfadLoadControl

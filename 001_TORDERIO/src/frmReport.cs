@@ -291,13 +291,13 @@ namespace TORDERIO
                     // The path is StartupPath\Templates\<tool>_<kind>.docx, for example
                     // "MFAD_DirectEmbedded.docx" when the active tool is MFAD. Renaming an enum
                     // member changes the file name looked for.
-                    m_templateFile = Application.StartupPath + @"\Templates\" + CToolControl.ActiveTool.ToString() + "_DirectEmbedded.docx";
+                    m_templateFile = Path.Combine(Application.StartupPath, "Templates", CToolControl.ActiveTool.ToString() + "_DirectEmbedded.docx");
                     break;
                 case ReportTypes.DrilledShaft:
-                    m_templateFile = Application.StartupPath + @"\Templates\" + CToolControl.ActiveTool.ToString() + "_DrilledShaft.docx";
+                    m_templateFile = Path.Combine(Application.StartupPath, "Templates", CToolControl.ActiveTool.ToString() + "_DrilledShaft.docx");
                     break;
                 case ReportTypes.Concrete:
-                    m_templateFile = Application.StartupPath + @"\Templates\" + CToolControl.ActiveTool.ToString() + "_Concrete.docx";
+                    m_templateFile = Path.Combine(Application.StartupPath, "Templates", CToolControl.ActiveTool.ToString() + "_Concrete.docx");
                     break;
             }
 

@@ -1200,8 +1200,8 @@ namespace TORDERIO
         }
 
         /// <summary>
-        /// Copies the current database file to a path the user chooses and switches DBPath and the
-        /// open connection to the copy. The path argument is replaced by the dialog's choice.
+        /// Copies the current database file to the given path, or to one the user chooses when it is
+        /// empty, and switches DBPath and the open connection to the copy.
         /// </summary>
         public Database.UpdateResult CopyDatabase(string path)
         {
@@ -1222,10 +1222,10 @@ namespace TORDERIO
                 logger.Info("Searching database in :" + CSettings.Get.DBPath);
 
 
-                if (sfdDatabase.ShowDialog(this) == DialogResult.OK)
+                if (!string.IsNullOrEmpty(path) || sfdDatabase.ShowDialog(this) == DialogResult.OK)
                 {
-
-                    path = sfdDatabase.FileName;
+                    if (string.IsNullOrEmpty(path))
+                        path = sfdDatabase.FileName;
                     logger.Info("Saving to database from user: " + path);
                     if (!string.IsNullOrEmpty(currentPath)
                         && !currentPath.Equals(path, StringComparison.OrdinalIgnoreCase))

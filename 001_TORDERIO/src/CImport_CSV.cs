@@ -87,9 +87,9 @@ namespace TORDERIO
 
             for (int row = firstDataRow; row < m_Cells.Count && GetCell(row, firstColumn1).Length > 0; row++)
             {
-                double axial = CUtil.TryParseDouble(GetCell(row, axialColumn));
-                double shear = CUtil.TryParseDouble(GetCell(row, shearColumn));
-                double moment = CUtil.TryParseDouble(GetCell(row, momentColumn));
+                double axial = GetNumber(row, axialColumn);
+                double shear = GetNumber(row, shearColumn);
+                double moment = GetNumber(row, momentColumn);
 
                 if (metricForce)
                 {
@@ -117,6 +117,18 @@ namespace TORDERIO
             }
 
             return -1;
+        }
+
+        /// <summary>
+        /// A value that is not a number refuses the whole file.
+        /// </summary>
+        private double GetNumber(int row, int column)
+        {
+            double value = CUtil.TryParseDouble(GetCell(row, column));
+            if (double.IsNaN(value))
+                throw new InvalidDataException("\"" + GetCell(row, column) + "\" in row " + (row + 1) + " is not a number.");
+
+            return value;
         }
 
         /// <summary>

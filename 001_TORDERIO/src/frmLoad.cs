@@ -57,28 +57,9 @@ namespace TORDERIO
             cmdDelete.Enabled = load.LayerCount > 0;
         }
 
-        /// <summary>
-        /// A new load is added to the database before its first load case, so the case rows can
-        /// refer to the load's ID. Returns false while the name is not valid.
-        /// </summary>
-        private bool SaveLoadBeforeLayer()
-        {
-            if (!m_NewLoad)
-                return true;
-
-            UnloadControls(m_Load);
-            if (!ValidateData(m_Load))
-                return false;
-
-            RaiseAddLoadEvent(m_dbTransaction);
-            // OK now updates the record instead of adding it again.
-            m_NewLoad = false;
-            return true;
-        }
-
         private void cmdAdd_Click(object sender, EventArgs e)
         {
-            if (!m_Load.CheckForMultipleAssociations() || !SaveLoadBeforeLayer())
+            if (!m_Load.CheckForMultipleAssociations())
                 return;
 
             int layerNo = m_Load.LayerCount;

@@ -86,7 +86,8 @@ namespace TORDERIO
         {
             AddLoadLayerEventHandler tempEvent = AddLoadLayerEvent;
 
-            if (tempEvent != null)
+            // A new load has no row yet; OK adds it together with its load cases.
+            if (tempEvent != null && !m_NewLoad)
             {
                 tempEvent(m_Load, layer, m_dbTransaction);
             }

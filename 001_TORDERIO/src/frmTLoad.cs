@@ -238,40 +238,7 @@ namespace TORDERIO
                 if (this.ofdOpenXML.ShowDialog() == DialogResult.OK)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    string filename = this.ofdOpenXML.FileName;
-                    CLoadImportCollection data = null;
-
-                    // The extension match is case-sensitive, so ".XML" or ".CSV" matches no
-                    // branch. In that case data stays null and nothing is imported.
-                    if (filename.EndsWith(".xml"))
-                    {
-                        data = CImport_PLS_CAD_XML.LoadXML(filename);
-                    }
-                    else if (filename.EndsWith(".csv"))
-                    {
-                        CImport_CSV csv = new CImport_CSV();
-                        csv.LoadFromFile(filename);
-                        Point location = csv.FindCellContaining("Load Case");
-                        // The layout is found from the "Load Case" cell. The header row is at its
-                        // Y and the data starts on the next row. The columns are offsets from its
-                        // X: 0 to 4 and 5 to 9. For example, if the cell is at X=2, the ranges are
-                        // columns 2 to 6 and 7 to 11.
-                        data = csv.ProcessData(location.Y, location.Y + 1, location.X, location.X + 4, location.X + 5, location.X + 9);
-                    }
-                    else if (filename.EndsWith(".xls") || filename.EndsWith(".xlsx"))
-                    {
-                        CImport_Excel excel = new CImport_Excel();
-                        excel.LoadFromFile(filename);
-                        Point location = excel.FindCellContaining("Load Case");
-                        data = excel.ProcessData(location.Y, location.Y + 1, location.X, location.X + 4, location.X + 5, location.X + 9);
-                    }
-
-                    // A null result means the extension was not recognised or the reader returned
-                    // nothing. Either way the form is left unchanged.
-                    if (data != null)
-                    {
-                        this.LoadFromImportCollection(data);
-                    }
+                    ImportFile(this.ofdOpenXML.FileName);
                 }
             }
             catch (IOException ex)
@@ -297,6 +264,47 @@ namespace TORDERIO
 
             // Restores the cursor on every path, including a cancelled dialog.
             Cursor.Current = current;
+        }
+
+        /// <summary>
+        /// Reads the chosen file into the form's fields; a file that can't be read throws, and
+        /// btnImport_Click shows why.
+        /// </summary>
+        internal void ImportFile(string filename)
+        {
+            CLoadImportCollection data = null;
+
+            // The extension match is case-sensitive, so ".XML" or ".CSV" matches no
+            // branch. In that case data stays null and nothing is imported.
+            if (filename.EndsWith(".xml"))
+            {
+                data = CImport_PLS_CAD_XML.LoadXML(filename);
+            }
+            else if (filename.EndsWith(".csv"))
+            {
+                CImport_CSV csv = new CImport_CSV();
+                csv.LoadFromFile(filename);
+                Point location = csv.FindCellContaining("Load Case");
+                // The layout is found from the "Load Case" cell. The header row is at its
+                // Y and the data starts on the next row. The columns are offsets from its
+                // X: 0 to 4 and 5 to 9. For example, if the cell is at X=2, the ranges are
+                // columns 2 to 6 and 7 to 11.
+                data = csv.ProcessData(location.Y, location.Y + 1, location.X, location.X + 4, location.X + 5, location.X + 9);
+            }
+            else if (filename.EndsWith(".xls") || filename.EndsWith(".xlsx"))
+            {
+                CImport_Excel excel = new CImport_Excel();
+                excel.LoadFromFile(filename);
+                Point location = excel.FindCellContaining("Load Case");
+                data = excel.ProcessData(location.Y, location.Y + 1, location.X, location.X + 4, location.X + 5, location.X + 9);
+            }
+
+            // A null result means the extension was not recognised or the reader returned
+            // nothing. Either way the form is left unchanged.
+            if (data != null)
+            {
+                this.LoadFromImportCollection(data);
+            }
         }
 
         private void LoadFromImportCollection(CLoadImportCollection collection)

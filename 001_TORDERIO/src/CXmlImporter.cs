@@ -433,10 +433,12 @@ namespace TORDERIO
                 case "project":
                     ProcessProject(node);
                     break;
-                case "foundation":
+                // The exporter's Foundation and Geotechnical library headers share their items'
+                // element names; a header has no id and is searched below as a container.
+                case "foundation" when node.Attributes["id"] != null:
                     ProcessFoundation(node);
                     break;
-                case "geotechnical":
+                case "geotechnical" when node.Attributes["id"] != null:
                     ProcessGeotechnical(node);
                     break;
                 case "load":

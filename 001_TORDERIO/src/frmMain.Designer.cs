@@ -25,6 +25,8 @@ namespace TORDERIO
             this.NewtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.recentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportXMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importXMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.switchToolToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -208,6 +210,8 @@ namespace TORDERIO
             this.NewtoolStripMenuItem,
             this.SaveAsToolStripMenuItem,
             this.recentToolStripMenuItem,
+            this.exportXMLToolStripMenuItem,
+            this.importXMLToolStripMenuItem,
             this.toolStripSeparator1,
             this.switchToolToolStripMenuItem,
             this.exitToolStripMenuItem});
@@ -241,6 +245,20 @@ namespace TORDERIO
             this.recentToolStripMenuItem.Name = "recentToolStripMenuItem";
             this.recentToolStripMenuItem.Size = new System.Drawing.Size(194, 26);
             this.recentToolStripMenuItem.Text = "Recent";
+            // 
+            // exportXMLToolStripMenuItem
+            // 
+            this.exportXMLToolStripMenuItem.Name = "exportXMLToolStripMenuItem";
+            this.exportXMLToolStripMenuItem.Size = new System.Drawing.Size(194, 26);
+            this.exportXMLToolStripMenuItem.Text = "Export XML...";
+            this.exportXMLToolStripMenuItem.Click += new System.EventHandler(this.exportXMLToolStripMenuItem_Click);
+            // 
+            // importXMLToolStripMenuItem
+            // 
+            this.importXMLToolStripMenuItem.Name = "importXMLToolStripMenuItem";
+            this.importXMLToolStripMenuItem.Size = new System.Drawing.Size(194, 26);
+            this.importXMLToolStripMenuItem.Text = "Import XML...";
+            this.importXMLToolStripMenuItem.Click += new System.EventHandler(this.importXMLToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1376,6 +1394,8 @@ namespace TORDERIO
 
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportXMLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importXMLToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;

@@ -89,11 +89,11 @@ namespace TORDERIO
         /// </summary>
         public DialogResult Run(string fileName)
         {
-            CaseEqualsModes old = CSystemState.CaseEqualsMode;
-            CSystemState.CaseEqualsMode = CaseEqualsModes.CheckLibraryData;
-
             Importer = new CXmlImporter();
             Importer.LoadFile(fileName);
+
+            CaseEqualsModes old = CSystemState.CaseEqualsMode;
+            CSystemState.CaseEqualsMode = CaseEqualsModes.CheckLibraryData;
 
             // Building the trees and applying automatic handling fire rename and inclusion events
             // that would each rebuild the result tree. They are suppressed here, and the tree is
@@ -1781,10 +1781,11 @@ namespace TORDERIO
         }
 
         /// <summary>
-        /// Writes one node according to its inclusion method. Unknown and Omit save nothing. Merge
-        /// saves nothing either: the node just adopts its counterpart's data section. Renamed
-        /// writes the displayed text into Name and saves. AltRenamed first pushes the counterpart's
-        /// displayed text into its Name and saves it, then saves this node. Trivial saves as is.
+        /// Writes one node according to its inclusion method. Unknown saves nothing. Merge and Omit
+        /// save nothing either: the node just adopts its counterpart's data section, so cases link
+        /// to the kept item. Renamed writes the displayed text into Name and saves. AltRenamed
+        /// first pushes the counterpart's displayed text into its Name and saves it, then saves
+        /// this node. Trivial saves as is.
         /// </summary>
         private void CommitImportToDB(ImportTreeNode node)
         {
@@ -1799,7 +1800,13 @@ namespace TORDERIO
                 switch (node.InclusionMethod)
                 {
                     case CXmlImporter.InclusionMethod.Unknown:
+                        break;
+
                     case CXmlImporter.InclusionMethod.Omit:
+                        if (importMapNode != null)
+                        {
+                            node.SetDataSection(importMapNode.TORDERIODataSelection);
+                        }
                         break;
 
                     case CXmlImporter.InclusionMethod.AltRenamed:
@@ -1826,14 +1833,15 @@ namespace TORDERIO
                         {
                             // Supercede overwrites the counterpart's stored record in place. Its
                             // UID is kept across CopyFrom so the save updates that record instead
-                            // of taking this node's ID. With no counterpart, the node is simply
-                            // saved.
+                            // of taking this node's ID, and the node then adopts the counterpart
+                            // so cases link to it. With no counterpart, the node is simply saved.
                             long id = importMapNode.TORDERIODataSelection.UID;
 
                             importMapNode.TORDERIODataSelection.CopyFrom(node.TORDERIODataSelection);
 
                             importMapNode.TORDERIODataSelection.UID = id;
                             importMapNode.TORDERIODataSelection.SaveToDatabase();
+                            node.SetDataSection(importMapNode.TORDERIODataSelection);
                         }
                         else
                         {

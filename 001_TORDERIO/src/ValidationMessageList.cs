@@ -106,11 +106,11 @@ namespace TORDERIO
 		}
 
 		/// <summary>
-		/// Only Warning and above count as blocking; lower severities never hold the form.
+		/// Only Error and above count as blocking; a warning holds the form only while it is new.
 		/// </summary>
 		public bool HasBlocker()
 		{
-			return messages.Any( m => m.Value.Severity >= ValidationSeverity.Warning );
+			return messages.Any( m => m.Value.Severity > ValidationSeverity.Warning );
 		}
 
 		/// <summary>

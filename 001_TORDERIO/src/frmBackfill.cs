@@ -386,7 +386,17 @@ namespace TORDERIO
                                "[Deformation Modulus]\r\n" +
                                "[Friction Angle]";
 
-            if (form.ShowDialog(this) == DialogResult.OK)
+            if (form.ShowDialog(this) == DialogResult.OK && !ImportData(form))
+            {
+                MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Fills the fields from the import; false when the data does not fit the format.
+        /// </summary>
+        private bool ImportData(frmImportTypeSelector form)
+        {
             {
                 var data = form.GetData(true);
 
@@ -427,13 +437,10 @@ namespace TORDERIO
 
                     // Validators run here without TouchAll, unlike in ValidateData.
                     validationList.ExecuteAll(new EventArgs());
-                }
-                else
-                {
-                    MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return true;
                 }
             }
-
+            return false;
         }
         /// <summary>
         /// Occurs when the Cancel button is clicked; simply returns

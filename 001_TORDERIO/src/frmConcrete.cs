@@ -536,7 +536,15 @@ namespace TORDERIO
                 "[Number of Anchor Bolts]\r\n" +
                 "[TORDERIO|ACI] (Concrete Shear Stress Method)\r\n" +
                 "[TORDERIO|ACI|Value(%)] (Minimum Longitudinal Reinforcement Ratio)";
-            if (selector.ShowDialog(this) == DialogResult.OK)
+            if (selector.ShowDialog(this) == DialogResult.OK && !ImportData(selector))
+                MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// Fills the fields from the import; false when the data does not fit the format.
+        /// </summary>
+        private bool ImportData(frmImportTypeSelector selector)
+        {
             {
                 var readData = selector.GetData(true);
                 // Only the first row is used, and it needs at least 13 fields, in the order of
@@ -590,11 +598,10 @@ namespace TORDERIO
                     }
                     // Runs every rule once, because the import changed many controls together.
                     validationList.ExecuteAll(new EventArgs(), new ValidationMessageList[0]);
+                    return true;
                 }
-                else
-                    MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
+            return false;
         }
         #endregion
         #region Unique Methods
@@ -655,9 +662,9 @@ namespace TORDERIO
 
         private void cmdSaveDefaultConcrete_Click(object sender, EventArgs e)
         {
-            // The first save creates the default entry under the reserved name "(default)".
-            // UnloadControls then copies every control into it, including the name. No validation
-            // rule runs before SaveToDatabase.
+            // The first save creates the default entry. UnloadControls then copies every control
+            // into it, and the name is set back to the reserved "(default)" by which the database
+            // load finds it again. No validation rule runs before SaveToDatabase.
             var c = CSystemState.DefaultConcreteData;
             if (c == null)
             {
@@ -667,6 +674,7 @@ namespace TORDERIO
             }
 
             UnloadControls(c);
+            c.Name = "(default)";
             c.SaveToDatabase();
         }
         #endregion

@@ -364,6 +364,14 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
         if (dialog.ShowDialog(this) != DialogResult.OK)
             return;
 
+        ImportData(dialog);
+    }
+
+    /// <summary>
+    /// Fills the name, depth to water and layers from the import, line by line.
+    /// </summary>
+    private void ImportData(frmImportTypeSelector dialog)
+    {
         // Set the file name
         var data = dialog.GetData(false);
         int i = 0;
@@ -392,9 +400,9 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
         {
             // Add all the layers
             int layerIn = 0;
-            // Layer rows are taken in order up to the first row with fewer than four fields or
+            // Layer rows are taken in order up to the first row with fewer than seven fields or
             // only blanks. Any later rows are ignored.
-            foreach (List<string> row in data.Skip(i).TakeWhile(l => (l.Count >= 4 && l.Any(val => !string.IsNullOrEmpty(val)))))
+            foreach (List<string> row in data.Skip(i).TakeWhile(l => (l.Count >= 7 && l.Any(val => !string.IsNullOrEmpty(val)))))
             {
                 // The layer array has a fixed length; rows beyond it are dropped.
                 if (layerIn >= m_Geotechnical.Layers.Length)

@@ -401,14 +401,14 @@ namespace TORDERIO{
         // soil must not end deeper than any rock. For example, with a soil layer ending at 20, a
         // rock layer ending at 15 is blocked. Null entries in Layers are skipped.
         if (layerTypeIndex == LayerTypes.Rock
-          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Soil && l.DepthToBottomOfLayer > tucDepth.Value)){
+          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Soil && l.DepthToBottomOfLayer > tucDepth.ValueEnglish)){
           validationDisplay.AddMessage(new ValidationMessage(ValidationGroup_DepthSequence,
             "RockLowDepth",
             ValidationSeverity.Blocker,
             new FieldReference("Rock layers", cboLayerType), " cannot be ", new FieldReference("above", tucDepth), " soil layers"));
         }
         else if (layerTypeIndex == LayerTypes.Soil
-          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Rock && l.DepthToBottomOfLayer < tucDepth.Value)){
+          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Rock && l.DepthToBottomOfLayer < tucDepth.ValueEnglish)){
           validationDisplay.AddMessage(new ValidationMessage(ValidationGroup_DepthSequence,
             "RockLowDepth",
             ValidationSeverity.Blocker,
@@ -1029,7 +1029,16 @@ namespace TORDERIO{
     private void btnImport_Click(object sender, EventArgs e){
       frmImportTypeSelector import = new frmImportTypeSelector();
       import.DataFormat = @"[Soil|Rock],[Depth],[Total Unit Weight],[Deformation Modulus],[Friction Angle],[Shear Strength],[Bond Strength]";
-      if (import.ShowDialog(this) == DialogResult.OK){
+      if (import.ShowDialog(this) == DialogResult.OK && !ImportData(import)){
+        MessageBox.Show(this, @"Data failed to import", @"Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
+    }
+
+    /// <summary>
+    /// Fills the fields from the import; false when the data does not fit the format.
+    /// </summary>
+    private bool ImportData(frmImportTypeSelector import){
+      {
         List<List<string>> data = import.GetData(true);
         // Only the first row is used, and it needs at least seven columns so that rowData[6]
         // exists. Extra rows and columns are ignored.
@@ -1055,10 +1064,10 @@ namespace TORDERIO{
 
           // Validators run directly here so messages for the imported values appear at once.
           validationList.ExecuteAll(EventArgs.Empty, new ValidationMessageList[0]);
-        } else {
-          MessageBox.Show(this, @"Data failed to import", @"Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          return true;
         }
       }
+      return false;
     }
 
     /// <summary>

@@ -32,17 +32,18 @@ namespace TORDERIO
 
         /// <summary>
         /// With singleRecord false every line is one row, as typed (callers index rows by
-        /// position). With singleRecord true the entered data is one record: blank lines and a
-        /// pasted copy of the format (header lines whose every value is a [placeholder]) are left
-        /// out, and the remaining lines are joined into the first row, so values laid out one per
-        /// line, as the multi-line formats list them, read the same as one comma-separated line.
+        /// position). With singleRecord true the entered data is one record: a pasted copy of the
+        /// format (header lines whose every value is a [placeholder]) and leading blank lines are
+        /// left out, and the remaining lines are joined into the first row, so values laid out one
+        /// per line, as the multi-line formats list them, read the same as one comma-separated
+        /// line; a blank line there is an empty value.
         /// </summary>
         public List<List<string>> GetData(bool singleRecord)
         {
             List<List<string>> rows = ReadRows();
             if (singleRecord)
             {
-                List<string> record = rows.Where(row => row.Any(v => v != "") && !IsHeader(row)).SelectMany(row => row).ToList();
+                List<string> record = rows.Where(row => !IsHeader(row)).SkipWhile(row => row.All(v => v == "")).SelectMany(row => row).ToList();
                 rows = new List<List<string>>();
                 if (record.Count > 0)
                 {

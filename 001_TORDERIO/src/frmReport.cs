@@ -3023,62 +3023,69 @@ namespace TORDERIO
                     {
                         // FilterIndex is 1-based, so AllTypes has to line up with the dialog's
                         // filter positions.
-                        CTxTextControlDocTypes selectedDocumentType = CTxTextControlDocTypes.AllTypes[sfdSaveDocument.FilterIndex];
-                        logger.Trace("Saving File using Text Control");
-                        FileStream outStream = new FileStream(sfdSaveDocument.FileName, FileMode.Create);
-                        docReport.Save(outStream, selectedDocumentType.DocumentType);
-                        outStream.Flush();
-                        outStream.Close();
-                        logger.Trace("File saved using Text Control");
-
-                        // The check uses the type's display name, so renaming these types skips
-                        // the field conversion.
-                        if (selectedDocumentType.Name == "Word" || selectedDocumentType.Name == "Word 97-2003")
-                        {
-                            if (CSystemState.WordInstalled)
-                            {
-
-                                logger.Trace("Converting mergefields in the word document to plain text");
-                                COfficeWord word = new COfficeWord();
-                                string errorMessage = "";
-                                // Open reports failure through its return value and the out
-                                // message, not by throwing.
-                                if (word.Open(sfdSaveDocument.FileName, out errorMessage))
-                                {
-                                    try
-                                    {
-                                        logger.Trace("Word File opened");
-                                        word.ConvertFieldToText();
-                                        logger.Trace("Megefield converted to plain text");
-                                        word.Close();
-                                        MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "The file was successfully saved.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        MessageBox.Show(string.Format("Error. File was not succesfully save. Description: {0}", ex.ToString()));
-                                        logger.Error("Error. File was not succesfully save. Description: {0}", ex.ToString());
-                                    }
-                                }
-                                else
-                                {
-                                    MessageBox.Show(string.Format("Error. File was not succesfully save. Description: {0}", errorMessage));
-                                    logger.Error("Error. File was not succesfully save. Description: {0}", errorMessage);
-                                }
-
-                                logger.Trace("Process to convert mergefields in the word document to plain text finished");
-                            }
-                            else
-                            {
-                                MessageBox.Show("Office needs to be installed to finish the word document. Some values might desapear when you try to print the document.");
-                                logger.Warn("Office needs to be installed to finish the word document. Some values might desapear when you try to print the document.");
-                            }
-                        }
+                        SaveDocument(sfdSaveDocument.FileName, CTxTextControlDocTypes.AllTypes[sfdSaveDocument.FilterIndex]);
                     }
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "An error occured while attempting to save the file.", "Failure", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     logger.Error("An error occured while attempting to save the file. Description: {0}", ex.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the report to the file in the format chosen in the save dialog.
+        /// </summary>
+        internal void SaveDocument(string fileName, CTxTextControlDocTypes selectedDocumentType)
+        {
+            logger.Trace("Saving File using Text Control");
+            FileStream outStream = new FileStream(fileName, FileMode.Create);
+            docReport.Save(outStream, selectedDocumentType.DocumentType);
+            outStream.Flush();
+            outStream.Close();
+            logger.Trace("File saved using Text Control");
+
+            // The check uses the type's display name, so renaming these types skips
+            // the field conversion.
+            if (selectedDocumentType.Name == "Word" || selectedDocumentType.Name == "Word 97-2003")
+            {
+                if (CSystemState.WordInstalled)
+                {
+
+                    logger.Trace("Converting mergefields in the word document to plain text");
+                    COfficeWord word = new COfficeWord();
+                    string errorMessage = "";
+                    // Open reports failure through its return value and the out
+                    // message, not by throwing.
+                    if (word.Open(fileName, out errorMessage))
+                    {
+                        try
+                        {
+                            logger.Trace("Word File opened");
+                            word.ConvertFieldToText();
+                            logger.Trace("Megefield converted to plain text");
+                            word.Close();
+                            MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "The file was successfully saved.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(string.Format("Error. File was not succesfully save. Description: {0}", ex.ToString()));
+                            logger.Error("Error. File was not succesfully save. Description: {0}", ex.ToString());
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show(string.Format("Error. File was not succesfully save. Description: {0}", errorMessage));
+                        logger.Error("Error. File was not succesfully save. Description: {0}", errorMessage);
+                    }
+
+                    logger.Trace("Process to convert mergefields in the word document to plain text finished");
+                }
+                else
+                {
+                    MessageBox.Show("Office needs to be installed to finish the word document. Some values might desapear when you try to print the document.");
+                    logger.Warn("Office needs to be installed to finish the word document. Some values might desapear when you try to print the document.");
                 }
             }
         }

@@ -944,14 +944,15 @@ namespace TORDERIO
             {
                 // None and LibraryChanged (zero or negative) replace the whole state, while a
                 // positive flag is ORed in. Example: Calculate (1) then Plot (2) gives 3, and
-                // setting None afterwards resets it to 0.
+                // setting None afterwards resets it to 0. A flag set after LibraryChanged starts
+                // from None.
                 if (value <= SequenceState.None)
                 {
                     m_LastCompletedState = value;
                 }
                 else
                 {
-                    m_LastCompletedState |= value;
+                    m_LastCompletedState = (m_LastCompletedState < SequenceState.None ? SequenceState.None : m_LastCompletedState) | value;
                 }
             }
         }

@@ -57,26 +57,7 @@ namespace TORDERIO
 
         public override void Process()
         {
-            //copy all the equation variables to the internal methods
-            foreach (T algorithm in m_Algorithms)
-            {
-                algorithm.EqPoleType = this.EqPoleType;
-                algorithm.EqSideShearSpring = this.EqSideShearSpring;
-                algorithm.EqBaseShearSpring = this.EqBaseShearSpring;
-                algorithm.EqBaseMomentSpring = this.EqBaseMomentSpring;
-                algorithm.EqDrillDiameter = this.EqDrillDiameter;
-                algorithm.EqAnnulusThickness = this.EqAnnulusThickness;
-                algorithm.EqTotalUnitWeight = this.EqTotalUnitWeight;
-                algorithm.EqPressuremeter = this.EqPressuremeter;
-                algorithm.EqFrictionAngle = this.EqFrictionAngle;
-                algorithm.EqShearStrength = this.EqShearStrength;
-                algorithm.EqAboveGround = this.EqAboveGround;
-                algorithm.EqDepthOfEmbedment = this.EqDepthOfEmbedment;
-                algorithm.EqDiameterOfShaft = this.EqDiameterOfShaft;
-                algorithm.EqDepthToWater = this.EqDepthToWater;
-                algorithm.EqNoLayers = this.EqNoLayers;
-                algorithm.RunNumber = m_RunNumber;
-            }
+            CopyInputs();
 
             //start the calculations, each child picking its own controlling case
             foreach (T algorithm in m_Algorithms)
@@ -93,19 +74,9 @@ namespace TORDERIO
 
         public override void GenerateConcrete()
         {
-            //load properties that are common to all algorithms
+            CopyInputs();
             foreach (T algorithm in m_Algorithms)
             {
-                algorithm.EqConcreteStrength = this.EqConcreteStrength;
-                algorithm.EqLongitudinalSteelYield = this.EqLongitudinalSteelYield;
-                algorithm.EqTieSteelYield = this.EqTieSteelYield;
-                algorithm.EqCover = this.EqCover;
-                algorithm.EqLongitudinalBar = this.EqLongitudinalBar;
-                algorithm.EqBarMultiple = this.EqBarMultiple;
-                algorithm.EqTieBar = this.EqTieBar;
-                algorithm.ShearStressMethod = this.ShearStressMethod;
-                algorithm.MinLongitudinalSteelRatioMethod = this.MinLongitudinalSteelRatioMethod;
-
                 algorithm.GenerateConcrete();
             }
 
@@ -131,6 +102,51 @@ namespace TORDERIO
             m_TieBarSpacing = Merge(a => a.ResTieBarSpacing, Math.Min);
             m_phiVs = Merge(a => a.RequiredSteelStrengths, Math.Max);
             m_NbarsList = Merge(a => a.ResNoBarsList, Math.Max);
+        }
+
+        /// <summary>
+        /// The XmlSerializer writes a container that is a collection as its children only, so they
+        /// get the inputs before the dump.
+        /// </summary>
+        public override void SaveXML(string runType)
+        {
+            CopyInputs();
+            base.SaveXML(runType);
+        }
+
+        /// <summary>
+        /// Copies the inputs set on the container, shaft and soil as well as concrete, to every child.
+        /// </summary>
+        private void CopyInputs()
+        {
+            foreach (T algorithm in m_Algorithms)
+            {
+                algorithm.EqPoleType = this.EqPoleType;
+                algorithm.EqSideShearSpring = this.EqSideShearSpring;
+                algorithm.EqBaseShearSpring = this.EqBaseShearSpring;
+                algorithm.EqBaseMomentSpring = this.EqBaseMomentSpring;
+                algorithm.EqDrillDiameter = this.EqDrillDiameter;
+                algorithm.EqAnnulusThickness = this.EqAnnulusThickness;
+                algorithm.EqTotalUnitWeight = this.EqTotalUnitWeight;
+                algorithm.EqPressuremeter = this.EqPressuremeter;
+                algorithm.EqFrictionAngle = this.EqFrictionAngle;
+                algorithm.EqShearStrength = this.EqShearStrength;
+                algorithm.EqAboveGround = this.EqAboveGround;
+                algorithm.EqDepthOfEmbedment = this.EqDepthOfEmbedment;
+                algorithm.EqDiameterOfShaft = this.EqDiameterOfShaft;
+                algorithm.EqDepthToWater = this.EqDepthToWater;
+                algorithm.EqNoLayers = this.EqNoLayers;
+                algorithm.RunNumber = m_RunNumber;
+                algorithm.EqConcreteStrength = this.EqConcreteStrength;
+                algorithm.EqLongitudinalSteelYield = this.EqLongitudinalSteelYield;
+                algorithm.EqTieSteelYield = this.EqTieSteelYield;
+                algorithm.EqCover = this.EqCover;
+                algorithm.EqLongitudinalBar = this.EqLongitudinalBar;
+                algorithm.EqBarMultiple = this.EqBarMultiple;
+                algorithm.EqTieBar = this.EqTieBar;
+                algorithm.ShearStressMethod = this.ShearStressMethod;
+                algorithm.MinLongitudinalSteelRatioMethod = this.MinLongitudinalSteelRatioMethod;
+            }
         }
 
         public override void SelectingControllingLoadCase()

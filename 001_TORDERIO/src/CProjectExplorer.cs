@@ -710,13 +710,6 @@ namespace TORDERIO
                                 Int64 backfillID = reader.GetInt32(16, 0);
                                 Int64 concreteID = reader.GetInt32(17, 0);
 
-                                // A null state means the case has not completed any step, so it is
-                                // set to SequenceState.None.
-                                if (!reader.IsDBNull(15))
-                                    caseToAdd.LastCompletedState = (SequenceState)reader.GetInt16(15);
-                                else
-                                    caseToAdd.LastCompletedState = SequenceState.None;
-
                                 if (CSystemState.FoundationCollection.ContainsKey(foundationID))
                                     caseToAdd.Foundation = CSystemState.FoundationCollection[foundationID];
                                 else
@@ -746,6 +739,14 @@ namespace TORDERIO
                                     caseToAdd.Concrete = CSystemState.ConcreteCollection[concreteID];
                                 else
                                     caseToAdd.Concrete = null;
+
+                                // A null state means the case has not completed any step, so it is
+                                // set to SequenceState.None. Read after the links, whose setters
+                                // mark the case LibraryChanged.
+                                if (!reader.IsDBNull(15))
+                                    caseToAdd.LastCompletedState = (SequenceState)reader.GetInt16(15);
+                                else
+                                    caseToAdd.LastCompletedState = SequenceState.None;
 
                                 // Save the unnamed one to the system
                                 if (caseToAdd.CaseName.ToLower() == @"unnamed")

@@ -535,7 +535,7 @@ namespace TORDERIO
 				}
                 if (AddToMemory)
                 {
-                    CSystemState.StructureMapCollection.Add(new CStructureMap(Project.ProjectID, m_Autonumber));
+                    CSystemState.ProjectMapCollection.Add(new CProjectMap(Project.ProjectID, m_Autonumber));
                 }
 				//
 				// Execute the Query
@@ -2439,13 +2439,6 @@ namespace TORDERIO
 								"DELETE FROM Cases " +
 								"WHERE CaseID = " + StructureMaps[j].CaseID.ToString() + ";" , m_dbConnTORDERIO, transaction);
 							cmdCase.ExecuteNonQuery();
-							// delete the structure
-							CSystemState.StructureCollection.Remove(ProjectMaps[i].StructureID);
-							cmdCase = new OleDbCommand(
-								"DELETE FROM Structures " +
-								"WHERE StructureID = " + ProjectMaps[i].StructureID.ToString() +
-								";", m_dbConnTORDERIO, transaction );
-							cmdCase.ExecuteNonQuery();
 							// delete the StructureMap entry
 							cmdCase = new OleDbCommand(
 								"DELETE FROM StructureMap " +
@@ -2457,6 +2450,13 @@ namespace TORDERIO
 							StructureMaps.RemoveAt(j--);
 						}
 					}
+					// delete the structure, with or without cases
+					CSystemState.StructureCollection.Remove(ProjectMaps[i].StructureID);
+					OleDbCommand cmdStructure = new OleDbCommand(
+						"DELETE FROM Structures " +
+						"WHERE StructureID = " + ProjectMaps[i].StructureID.ToString() +
+						";", m_dbConnTORDERIO, transaction );
+					cmdStructure.ExecuteNonQuery();
                     //
                     // Delete structure from the database
                     // First delete the ProjectMap entry to remove the link between the Project and the Structure
@@ -2493,7 +2493,7 @@ namespace TORDERIO
 		{
 			bool success = true;
             OleDbTransaction transaction = null;
-            long deleteCase = -1;
+            List<long> deleteCases = new List<long>();
 			try
 			{
                 ValidateDatabaseLock();
@@ -2528,9 +2528,7 @@ namespace TORDERIO
 				{
 					if (CSystemState.StructureMapCollection[i].StructureID == Structure.StructureID)
 					{
-						deleteCase = CSystemState.StructureMapCollection[i].CaseID;
-						// Only the CaseID of the last matching map entry survives in deleteCase.
-						// The removal loop keeps scanning after each match.
+						deleteCases.Add(CSystemState.StructureMapCollection[i].CaseID);
 						CSystemState.StructureMapCollection.RemoveAt(i--);
 					}
 				}
@@ -2545,9 +2543,8 @@ namespace TORDERIO
 					";", m_dbConnTORDERIO, transaction );
 				cdmData.ExecuteNonQuery();
 
-                // deleteCase starts at -1 and stays there when no StructureMap row referenced the
-                // structure. In that case no Cases row is deleted.
-                if (deleteCase >= 0)
+                // Every case the StructureMap rows listed under the structure is deleted.
+                foreach (long deleteCase in deleteCases)
                 {
                     CSystemState.CaseCollection.Remove(deleteCase);
                     cdmData = new OleDbCommand(
@@ -3043,11 +3040,11 @@ namespace TORDERIO
                 CSystemState.OutputDataCollection.Remove(OutputData.OutputDataID);
 				//
 				// Execute the Query
-				// DELETE FROM OutputData WHERE ID = outputDataID;
+				// DELETE FROM OutputData WHERE OutputDataID = outputDataID;
 				//
                 OleDbCommand cmdData = new OleDbCommand(
 					"DELETE FROM OutputData " +
-					"WHERE ID = " + OutputData.OutputDataID.ToString() +
+					"WHERE OutputDataID = " + OutputData.OutputDataID.ToString() +
 					";", m_dbConnTORDERIO, transaction);
 				cmdData.ExecuteNonQuery();
                 pendingDatabaseEntryChanges.Enqueue(OutputData);

@@ -564,6 +564,8 @@ namespace TORDERIO
 
         private void OpenOutputData()
         {
+            // Output data is shown by the analysis of the case it belongs to.
+            setActiveRunAnalysisCaseMenuItem_Click(this, EventArgs.Empty);
         }
 
         private void ImportOutputData()
@@ -580,6 +582,9 @@ namespace TORDERIO
 
         private void DeleteOutputData()
         {
+            var result = MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "Are you sure you want to permanently delete this output data?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (result == DialogResult.Yes && m_SelectedOutputData != null)
+                CDatabase.DeleteOutputData(m_SelectedOutputData);
         }
 
         private void NewReport()
@@ -588,6 +593,10 @@ namespace TORDERIO
 
         private void OpenReport()
         {
+            frmReport dlgReport = new frmReport();
+            dlgReport.Text = m_SelectedReport.Name;
+            dlgReport.docReport.Text = m_SelectedReport.Report;
+            dlgReport.Show(this);
         }
 
         private void ImportReport()
@@ -604,6 +613,9 @@ namespace TORDERIO
 
         private void DeleteReport()
         {
+            var result = MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "Are you sure you want to permanently delete this report?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (result == DialogResult.Yes && m_SelectedReport != null)
+                CDatabase.DeleteReport(ref m_SelectedCase, m_SelectedReport);
         }
 
         /// <summary>

@@ -828,6 +828,8 @@ namespace TORDERIO
             // After the removals the shear page sits at index 0, so both lines select the same
             // page.
             tabControlPlots.SelectedIndex = 0;
+            // Mono leaves the page that moved to the front hidden.
+            tabPageShear.Show();
 
             // -1 never matches a tab index, so the next UpdateSelectedNevronChart picks the chart
             // on the now-first tab.
@@ -923,6 +925,7 @@ namespace TORDERIO
 
             tabControlPlots.SelectedTab = tabPageShear;
             tabControlPlots.SelectedIndex = 0;
+            tabPageShear.Show();
 
             SelectedNevron_Chart_Index = -1;
             // renaming and saving TFAD - axes seem not ot reset when reloaded with different values. 

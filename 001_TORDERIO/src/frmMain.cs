@@ -3475,6 +3475,10 @@ namespace TORDERIO
             else
             {
                 CToolControl.ActiveTool = prevActiveTool;
+                // Cancel released every licence (frmVersionSelection_FormClosing); the current tool's is taken again.
+                CToolControl.ReloadLicense(false, null, prevActiveTool);
+                if (CToolControl.m_Vendor == CToolControl.Vendor.HASP)
+                    CToolControl.Login(CToolControl.GetLicenseCollection(prevActiveTool), out CToolControl.ActiveLicense, out CLicenseInfo.InvalidReasons reason, out CToolControl.loggedinHasp);
             }
         }
 

@@ -117,7 +117,19 @@ namespace TORDERIO
 
         public bool ValidateData(CFADDataSection DataSection)
         {
-            CProject p = (CProject)DataSection;
+            string error = GetValidationError((CProject)DataSection);
+            if (error != null)
+            {
+                MessageBox.Show(CSystemState.getLastOpenTopMostForm(), error, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            return error == null;
+        }
+
+        /// <summary>
+        /// The message ValidateData shows, or null when the entry is valid.
+        /// </summary>
+        internal string GetValidationError(CProject p)
+        {
             string error = null;
             if (p.ProjectName == "")
                 error = "Please enter a Project name.";
@@ -131,12 +143,7 @@ namespace TORDERIO
                 error = "Please enter the Engineer's name.";
             else if (!CSystemState.IsAlphanumeric(p.Engineer))
                 error = "Engineer name contains illegal non-alphanumeric characters.";
-
-            if (error != null)
-            {
-                MessageBox.Show(CSystemState.getLastOpenTopMostForm(), error, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-            }
-            return error == null;
+            return error;
         }
 
         public void FinishedWithForm()

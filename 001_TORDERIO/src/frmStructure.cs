@@ -117,7 +117,19 @@ namespace TORDERIO
 
         public bool ValidateData(CFADDataSection DataSection)
         {
-            CStructure s = (CStructure)DataSection;
+            string error = GetValidationError((CStructure)DataSection);
+            if (error != null)
+            {
+                MessageBox.Show(CSystemState.getLastOpenTopMostForm(), error, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            return error == null;
+        }
+
+        /// <summary>
+        /// The message ValidateData shows, or null when the entry is valid.
+        /// </summary>
+        internal string GetValidationError(CStructure s)
+        {
             string error = null;
             if (s.StructureName == "")
                 error = "Please enter a Structure name.";
@@ -129,12 +141,7 @@ namespace TORDERIO
                 error = "Structure name is already used in this project. Please select another.";
             else if (!CSystemState.IsAlphanumeric(s.Description))
                 error = "Structure description contains illegal non-alphanumeric characters.";
-
-            if (error != null)
-            {
-                MessageBox.Show(CSystemState.getLastOpenTopMostForm(), error, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-            }
-            return error == null;
+            return error;
         }
 
         public void FinishedWithForm()

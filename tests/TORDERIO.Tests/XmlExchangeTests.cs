@@ -59,8 +59,9 @@ namespace TORDERIO.Tests
             {
                 timer.Tick += delegate
                 {
+                    exp = Application.OpenForms.OfType<frmXMLExporter>().SingleOrDefault(f => f.Visible);
+                    if (exp == null) return;
                     timer.Stop();
-                    exp = Application.OpenForms.OfType<frmXMLExporter>().Single();
                     try
                     {
                         TreeNode caseNode = exp.treeProjects.Nodes[0].Nodes[0].Nodes[0].Nodes[0];

@@ -77,12 +77,17 @@ namespace TORDERIO.Tests
             return Algorithm(form);
         }
 
-        /// <summary>"Generate Concrete"; the concrete report it then opens is closed again.</summary>
+        /// <summary>"Generate Concrete" under the licence a report window needs; the concrete report it then opens is closed again.</summary>
         private static CAlgorithms Concrete(frmAnalysis form)
         {
-            Call(form, "cmdConcrete_Click", Get(form, "cmdConcrete"), EventArgs.Empty);
-            foreach (Form report in Application.OpenForms.OfType<frmReport>().ToList())
-                report.Dispose();
+            CToolControl.ActiveLicense = new CLicenseInfo(CToolControl.ActiveTool) { PhysicalKey = CToolControl.PhysicalKey.HardwareBased };
+            try
+            {
+                Call(form, "cmdConcrete_Click", Get(form, "cmdConcrete"), EventArgs.Empty);
+                foreach (Form report in Application.OpenForms.OfType<frmReport>().ToList())
+                    report.Dispose();
+            }
+            finally { CToolControl.ActiveLicense = null; }
             return Algorithm(form);
         }
 

@@ -291,46 +291,42 @@ namespace TORDERIO
             return ConcreteCollection.Values.FirstOrDefault(c => c != null && c.ConcreteName == name);
         }
 
+        /// <summary>The item with the ID, or null when the collection has none.</summary>
+        private static T ByID<T>(Dictionary<long, T> collection, long id) where T : class
+        {
+            T result;
+            collection.TryGetValue(id, out result);
+            return result;
+        }
+
         public static CFoundation getFoundationByID(long id)
         {
-            CFoundation result;
-            FoundationCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(FoundationCollection, id);
         }
 
         public static CGeotechnical getGeotechnicalByID(long id)
         {
-            CGeotechnical result;
-            GeotechnicalCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(GeotechnicalCollection, id);
         }
 
         public static CLoad getLoadByID(long id)
         {
-            CLoad result;
-            LoadCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(LoadCollection, id);
         }
 
         public static CPerformance getPerfomanceByID(long id)
         {
-            CPerformance result;
-            PerformanceCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(PerformanceCollection, id);
         }
 
         public static CBackfill getBackfillByID(long id)
         {
-            CBackfill result;
-            BackfillCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(BackfillCollection, id);
         }
 
         public static CConcrete getConcreteByID(long id)
         {
-            CConcrete result;
-            ConcreteCollection.TryGetValue(id, out result);
-            return result;
+            return ByID(ConcreteCollection, id);
         }
 
         /// <summary>

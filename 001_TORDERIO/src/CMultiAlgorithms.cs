@@ -99,9 +99,9 @@ namespace TORDERIO
             // per-depth lists are merged element by element.
             m_mins = m_Algorithms.Min(a => a.ResMinSpacing);
             m_phiVc = m_Algorithms.Min(a => a.ConcreteShearStrength);
-            m_TieBarSpacing = Merge(a => a.ResTieBarSpacing, Math.Min);
-            m_phiVs = Merge(a => a.RequiredSteelStrengths, Math.Max);
-            m_NbarsList = Merge(a => a.ResNoBarsList, Math.Max);
+            m_TieBarSpacing = CUtil.ListMerge(Math.Min, m_Algorithms.Select(a => a.ResTieBarSpacing).ToArray());
+            m_phiVs = CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.RequiredSteelStrengths).ToArray());
+            m_NbarsList = CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.ResNoBarsList).ToArray());
         }
 
         /// <summary>
@@ -211,11 +211,6 @@ namespace TORDERIO
             }
         }
 
-        private List<TValue> Merge<TValue>(Func<T, List<TValue>> list, Func<TValue, TValue, TValue> selector)
-        {
-            return CUtil.ListMerge<TValue>(selector, m_Algorithms.Select(list).ToArray());
-        }
-
         /// <summary>
         /// Areas and bar counts take the maximum of all children. Spacings and concrete shear
         /// strengths take the minimum.
@@ -228,11 +223,11 @@ namespace TORDERIO
         public double ResSpacingUplift { get { return m_Algorithms.Min(a => a.ResSpacingUplift); } }
         public double ConcreteShearStrengthCompression { get { return m_Algorithms.Min(a => a.ConcreteShearStrengthCompression); } }
         public double ConcreteShearStrengthUplift { get { return m_Algorithms.Min(a => a.ConcreteShearStrengthUplift); } }
-        public List<double> RequiredSteelStrengthsCompression { get { return Merge(a => a.RequiredSteelStrengthsCompression, Math.Max); } }
-        public List<double> RequiredSteelStrengthsUplift { get { return Merge(a => a.RequiredSteelStrengthsUplift, Math.Max); } }
-        public List<double> TieBarSpacingCompression { get { return Merge(a => a.TieBarSpacingCompression, Math.Min); } }
-        public List<double> TieBarSpacingUplift { get { return Merge(a => a.TieBarSpacingUplift, Math.Min); } }
-        public List<int> ResNoBarsListCompression { get { return Merge(a => a.ResNoBarsListCompression, Math.Max); } }
-        public List<int> ResNoBarsListUplift { get { return Merge(a => a.ResNoBarsListUplift, Math.Max); } }
+        public List<double> RequiredSteelStrengthsCompression { get { return CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.RequiredSteelStrengthsCompression).ToArray()); } }
+        public List<double> RequiredSteelStrengthsUplift { get { return CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.RequiredSteelStrengthsUplift).ToArray()); } }
+        public List<double> TieBarSpacingCompression { get { return CUtil.ListMerge(Math.Min, m_Algorithms.Select(a => a.TieBarSpacingCompression).ToArray()); } }
+        public List<double> TieBarSpacingUplift { get { return CUtil.ListMerge(Math.Min, m_Algorithms.Select(a => a.TieBarSpacingUplift).ToArray()); } }
+        public List<int> ResNoBarsListCompression { get { return CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.ResNoBarsListCompression).ToArray()); } }
+        public List<int> ResNoBarsListUplift { get { return CUtil.ListMerge(Math.Max, m_Algorithms.Select(a => a.ResNoBarsListUplift).ToArray()); } }
     }
 }

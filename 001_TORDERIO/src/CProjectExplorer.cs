@@ -246,8 +246,8 @@ namespace TORDERIO
                 m_ProjectExplorer.Nodes[0].Nodes[projectNodeIndex].Nodes[structureNodeIndex].Nodes[caseIndex].Nodes.Add(performanceNode);
             }
 
-            // Backfill appears only for direct-embedded poles and concrete only for embedded
-            // poles. A case never shows both, even if both IDs resolve.
+            // Backfill appears only for direct-embedded poles and concrete only for drilled
+            // shafts. A case never shows both, even if both IDs resolve.
             if (caseToAdd.DirectEmbedded == PoleType.DirectEmbeddedPole && CSystemState.BackfillCollection.ContainsKey(BackfillID))
             {
                 CBackfill backfill = CSystemState.BackfillCollection[BackfillID];

@@ -658,15 +658,7 @@ namespace TORDERIO
         /// The environment variables, with "__" read as the ":" section separator, so
         /// TORDERIO__Paths__SettingsPathOverride gives TORDERIO:Paths:SettingsPathOverride.
         /// </summary>
-        public static IConfiguration Config { get; } = ReadEnvironment();
-
-        private static IConfiguration ReadEnvironment()
-        {
-            var variables = new System.Collections.Generic.Dictionary<string, string>();
-            foreach (System.Collections.DictionaryEntry variable in Environment.GetEnvironmentVariables())
-                variables[((string)variable.Key).Replace("__", ":")] = (string)variable.Value;
-            return new ConfigurationBuilder().AddInMemoryCollection(variables).Build();
-        }
+        public static IConfiguration Config { get; } = new ConfigurationBuilder().AddEnvironmentVariables().Build();
 
         [STAThread]
         static void Main()

@@ -386,17 +386,7 @@ namespace TORDERIO
                                "[Deformation Modulus]\r\n" +
                                "[Friction Angle]";
 
-            if (form.ShowDialog(this) == DialogResult.OK && !ImportData(form))
-            {
-                MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        /// <summary>
-        /// Fills the fields from the import; false when the data does not fit the format.
-        /// </summary>
-        private bool ImportData(frmImportTypeSelector form)
-        {
+            if (form.ShowDialog(this) == DialogResult.OK)
             {
                 var data = form.GetData(true);
 
@@ -437,10 +427,13 @@ namespace TORDERIO
 
                     // Validators run here without TouchAll, unlike in ValidateData.
                     validationList.ExecuteAll(new EventArgs());
-                    return true;
+                }
+                else
+                {
+                    MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            return false;
+
         }
         /// <summary>
         /// Occurs when the Cancel button is clicked; simply returns

@@ -536,15 +536,7 @@ namespace TORDERIO
                 "[Number of Anchor Bolts]\r\n" +
                 "[TORDERIO|ACI] (Concrete Shear Stress Method)\r\n" +
                 "[TORDERIO|ACI|Value(%)] (Minimum Longitudinal Reinforcement Ratio)";
-            if (selector.ShowDialog(this) == DialogResult.OK && !ImportData(selector))
-                MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
-        /// <summary>
-        /// Fills the fields from the import; false when the data does not fit the format.
-        /// </summary>
-        private bool ImportData(frmImportTypeSelector selector)
-        {
+            if (selector.ShowDialog(this) == DialogResult.OK)
             {
                 var readData = selector.GetData(true);
                 // Only the first row is used, and it needs at least 13 fields, in the order of
@@ -598,10 +590,11 @@ namespace TORDERIO
                     }
                     // Runs every rule once, because the import changed many controls together.
                     validationList.ExecuteAll(new EventArgs(), new ValidationMessageList[0]);
-                    return true;
                 }
+                else
+                    MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return false;
+
         }
         #endregion
         #region Unique Methods

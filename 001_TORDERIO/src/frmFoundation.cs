@@ -286,17 +286,7 @@ namespace TORDERIO
             // This column layout is shown to the user by the import selector.
             importSelector.DataFormat = "[Name],[Drilled Shaft|Direct Embedded Pole],[Diameter],[Stick Up]";
 
-            if (importSelector.ShowDialog(this) == DialogResult.OK && !ImportData(importSelector))
-            {
-                MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        /// <summary>
-        /// Fills the fields from the import; false when the data does not fit the format.
-        /// </summary>
-        private bool ImportData(frmImportTypeSelector importSelector)
-        {
+            if (importSelector.ShowDialog(this) == DialogResult.OK)
             {
                 List<List<string>> data = importSelector.GetData(true);
                 // Only the first row is used, and it needs at least four columns. Extra rows and
@@ -320,10 +310,14 @@ namespace TORDERIO
                     tucDiameter.Value = CUtil.TryParseDouble(row[2]);
                     tucStickup.Value = CUtil.TryParseDouble(row[3]);
                     validationList.ExecuteAll(new EventArgs());
-                    return true;
                 }
+                else
+                {
+                    MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
+                
             }
-            return false;
         }
 
         private void cmdCancel_Click(object sender, System.EventArgs e)

@@ -364,14 +364,6 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
         if (dialog.ShowDialog(this) != DialogResult.OK)
             return;
 
-        ImportData(dialog);
-    }
-
-    /// <summary>
-    /// Fills the name, depth to water and layers from the import, line by line.
-    /// </summary>
-    private void ImportData(frmImportTypeSelector dialog)
-    {
         // Set the file name
         var data = dialog.GetData(false);
         int i = 0;

@@ -1029,16 +1029,7 @@ namespace TORDERIO{
     private void btnImport_Click(object sender, EventArgs e){
       frmImportTypeSelector import = new frmImportTypeSelector();
       import.DataFormat = @"[Soil|Rock],[Depth],[Total Unit Weight],[Deformation Modulus],[Friction Angle],[Shear Strength],[Bond Strength]";
-      if (import.ShowDialog(this) == DialogResult.OK && !ImportData(import)){
-        MessageBox.Show(this, @"Data failed to import", @"Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
-      }
-    }
-
-    /// <summary>
-    /// Fills the fields from the import; false when the data does not fit the format.
-    /// </summary>
-    private bool ImportData(frmImportTypeSelector import){
-      {
+      if (import.ShowDialog(this) == DialogResult.OK){
         List<List<string>> data = import.GetData(true);
         // Only the first row is used, and it needs at least seven columns so that rowData[6]
         // exists. Extra rows and columns are ignored.
@@ -1064,10 +1055,10 @@ namespace TORDERIO{
 
           // Validators run directly here so messages for the imported values appear at once.
           validationList.ExecuteAll(EventArgs.Empty, new ValidationMessageList[0]);
-          return true;
+        } else {
+          MessageBox.Show(this, @"Data failed to import", @"Invalid Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
       }
-      return false;
     }
 
     /// <summary>

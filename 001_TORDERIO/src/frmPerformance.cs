@@ -246,18 +246,7 @@ public class frmPerformance : Form, IFADDataSectionForms
         const string dataFormat =
             "[Name],[Total Deflection],[Total Rotation],[NR Deflection],[NR Rotation]";
         var importFrm = new frmImportTypeSelector { DataFormat = dataFormat };
-        if (importFrm.ShowDialog(this) == DialogResult.OK && !ImportData(importFrm))
-        {
-            MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK,
-                MessageBoxIcon.Hand);
-        }
-    }
-
-    /// <summary>
-    /// Fills the fields from the import; false when the data does not fit the format.
-    /// </summary>
-    private bool ImportData(frmImportTypeSelector importFrm)
-    {
+        if (importFrm.ShowDialog(this) == DialogResult.OK)
         {
             // get just the FIRST data row (not including the header, hence the true)
             var result = importFrm.GetData(true);
@@ -276,11 +265,13 @@ public class frmPerformance : Form, IFADDataSectionForms
                 // user has touched.
                 validationList.ExecuteAll(new EventArgs());
 
-                return true;
+                return;
             }
+
+            // Also shown when the import returned no rows.
+            MessageBox.Show(this, "Data failed to import", "Invalid Format", MessageBoxButtons.OK,
+                MessageBoxIcon.Hand);
         }
-        // Also refused when the import returned no rows.
-        return false;
     }
 
     private void cmdCancel_Click(object sender, EventArgs e)

@@ -100,8 +100,6 @@ namespace TXTextControl
 
         public List<Run> AllRuns() => Index().Select(s => s.Run).ToList();
 
-        public IEnumerable<TableCell> AllCells() => Blocks.OfType<Table>().SelectMany(t => t.RowList).SelectMany(r => r.Cells);
-
         public Run RunAt(int position) =>
             Index().FirstOrDefault(s => s.Start <= position && position < s.End)?.Run;
 

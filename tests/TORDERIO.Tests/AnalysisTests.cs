@@ -1,17 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     public class AnalysisTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         private static frmMain main;
 
         /// <summary>A new database whose active case is a 3 ft drilled shaft (1 ft stick-up) in sand over clay, with
@@ -51,11 +50,6 @@ namespace TORDERIO.Tests
             return NewCase(tool, loads.Select(l => l.Select(v => v * scale).ToArray()).ToArray());
         }
 
-        private static object Get(object o, string name) => typeof(frmAnalysis).GetField(name, Any)?.GetValue(o) ?? o.GetType().GetField(name, Any).GetValue(o);
-
-        private static void Call(object o, string name, params object[] args) =>
-            (typeof(frmAnalysis).GetMethod(name, Any) ?? o.GetType().GetMethod(name, Any)).Invoke(o, args);
-
         private static CAlgorithms Algorithm(frmAnalysis form) => (CAlgorithms)Get(form, "TORDERIOAlgorithm");
 
         /// <summary>The active tool's analysis window as frmMain makes it, shown (not modal) so that it loads the case.</summary>
@@ -64,14 +58,14 @@ namespace TORDERIO.Tests
             frmAnalysis form = tool == CToolControl.ToolName.MFAD ? new frmMFADAnalysis() : tool == CToolControl.ToolName.HFAD ? (frmAnalysis)new frmHFADAnalysis() : new frmTFADAnalysis();
             form.Show();
             Application.DoEvents();
-            ((TextBox)Get(form, "txtEngineer")).Text = "Engineer";
+            Get<TextBox>(form, "txtEngineer").Text = "Engineer";
             return form;
         }
 
         /// <summary>Runs at the depth; the sender is not the button, so a calculation error would show no message box.</summary>
         private static CAlgorithms Run(frmAnalysis form, double depth)
         {
-            ((TextBoxUnitConverter)Get(form, "tucDepth")).ValueEnglish = depth;
+            Get<TextBoxUnitConverter>(form, "tucDepth").ValueEnglish = depth;
             Call(form, "cmdRun_Click", null, EventArgs.Empty);
             Assert.True(Algorithm(form).EqProcessed);
             return Algorithm(form);
@@ -83,7 +77,7 @@ namespace TORDERIO.Tests
             CToolControl.ActiveLicense = new CLicenseInfo(CToolControl.ActiveTool) { PhysicalKey = CToolControl.PhysicalKey.HardwareBased };
             try
             {
-                Call(form, "cmdConcrete_Click", Get(form, "cmdConcrete"), EventArgs.Empty);
+                Click(form, "cmdConcrete");
                 foreach (Form report in Application.OpenForms.OfType<frmReport>().ToList())
                     report.Dispose();
             }
@@ -108,7 +102,7 @@ namespace TORDERIO.Tests
                 ratio = a.LoadRatio;
                 Assert.True(capacity > 0 && ratio > 0 && ratio < 1 && a.ResNominalShearLoad > 0 && a.ResDesignMoment > 0);
                 Assert.True(new[] { a.ResNominalMoment, a.ResDesignShearLoad, a.ResDesignlVertical }.All(v => !double.IsNaN(v) && !double.IsInfinity(v)));
-                Assert.DoesNotContain("exceeds", ((TextBox)Get(form, "txtMessage")).Text);
+                Assert.DoesNotContain("exceeds", Get<TextBox>(form, "txtMessage").Text);
 
                 a = Run(form, 20);
                 Assert.True(Capacity(a) > capacity && a.LoadRatio < ratio);
@@ -137,7 +131,7 @@ namespace TORDERIO.Tests
             using (frmAnalysis form = Open(tool))
             {
                 Assert.True(Run(form, 12).LoadRatio > 1);
-                Assert.Contains("Applied Load exceeds design.", ((TextBox)Get(form, "txtMessage")).Text);
+                Assert.Contains("Applied Load exceeds design.", Get<TextBox>(form, "txtMessage").Text);
                 Assert.Contains(form.DetailedMessage, m => m.Contains("Exceeds Design Capacity"));
             }
         }
@@ -150,7 +144,7 @@ namespace TORDERIO.Tests
             {
                 CAlgorithms a = Run(form, 12);
                 Assert.Equal(1, Get(form, "m_ControllingLoadIndex"));
-                Assert.Equal("L1", ((TextBox)Get(form, "txtControllingLoad")).Text);
+                Assert.Equal("L1", Get<TextBox>(form, "txtControllingLoad").Text);
                 COutputData output = CSystemState.OutputDataCollection[c.OutputDataID];
                 Assert.Equal(c.Load[1].LoadLayerID, output.ControllingLoadLayerID);
                 Assert.Equal(a.ResNominalMoment, output.NominalMoment);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using TORDERIO;
 using TORDERIO.Database;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
@@ -123,12 +124,7 @@ namespace TORDERIO.Tests
             string missing = TestProgram.NewPath("missing");
 
             // Open shows "Database doesn't exist"; the box is closed by a timer.
-            using (var timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
-                timer.Start();
-                Assert.Equal(UpdateResult.FileNotFound, main.OpenDatabase(missing, OpeningMode.Open));
-            }
+            ClosingBoxes(() => Assert.Equal(UpdateResult.FileNotFound, main.OpenDatabase(missing, OpeningMode.Open)));
             Assert.False(File.Exists(missing));
 
             using (var item = new ToolStripMenuItem { Tag = missing })

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
@@ -19,22 +19,12 @@ namespace TORDERIO.Tests
             TORDERIO.Properties.Settings.Default["MinValidationDisplayTime"] = TimeSpan.Zero;
         }
 
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
+        private static void Type(Form f, string control, string text) { Get<Control>(f, control).Text = text; }
 
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Type(Form f, string control, string text) { F<Control>(f, control).Text = text; }
-
-        private static double English(Form f, string control) { return F<TextBoxUnitConverter>(f, control).ValueEnglish; }
+        private static double English(Form f, string control) { return Get<TextBoxUnitConverter>(f, control).ValueEnglish; }
 
         /// <summary>The value in the units the editor shows, as an import row gives it.</summary>
-        private static double Shown(Form f, string control) { return F<TextBoxUnitConverter>(f, control).Value; }
+        private static double Shown(Form f, string control) { return Get<TextBoxUnitConverter>(f, control).Value; }
 
         private static bool Ok(Form f)
         {
@@ -45,17 +35,23 @@ namespace TORDERIO.Tests
 
         private static string Messages(Form f)
         {
-            return string.Join(" | ", F<ValidationMessageList>(f, "validationDisplay").Select(m => m.Value.ToText()));
+            return string.Join(" | ", Get<ValidationMessageList>(f, "validationDisplay").Select(m => m.Value.ToText()));
         }
 
-        /// <summary>Runs the editor's import parser on a selector holding the given text.</summary>
-        private static object Import(Form f, string text)
+        /// <summary>The editor's Import button, with the text typed into the import window and its Ok pressed;
+        /// false when the editor then says the data failed to import.</summary>
+        private static bool Import(Form f, string text)
         {
-            using (frmImportTypeSelector selector = new frmImportTypeSelector())
+            return !ClosingBoxes(() => Click(f, "btnImport"), box =>
             {
-                Type(selector, "txtData", text);
-                return Call(f, "ImportData", selector);
-            }
+                if (box is frmImportTypeSelector)
+                {
+                    Type(box, "txtData", text);
+                    Get<Button>(box, "cmdOk").PerformClick();
+                }
+                else
+                    box.Close();
+            }).Contains("Invalid Format");
         }
 
         private static frmMain Reopen(string path) { return TestProgram.Start(CToolControl.ToolName.MFAD, path); }
@@ -68,8 +64,8 @@ namespace TORDERIO.Tests
             dlg.LoadData(null);
             dlg.setPoleType(PoleType.INVALID, false);
             Type(dlg, "txtFoundationName", "F1");
-            F<RadioButton>(dlg, "rdoDrilled").Checked = true;
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1; // Metric
+            Get<RadioButton>(dlg, "rdoDrilled").Checked = true;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1; // Metric
             Type(dlg, "tucDiameter", "1.2192");
             Type(dlg, "tucStickup", "0.3048");
             Assert.True(Ok(dlg), Messages(dlg));
@@ -80,7 +76,7 @@ namespace TORDERIO.Tests
                 new object[] { f.FoundationName, f.FoundationPoleType, Math.Round(f.DiameterOfShaft, 6), Math.Round(f.AboveGround, 6) });
             dlg.LoadData(f);
             Assert.Equal(4.0, English(dlg, "tucDiameter"), 6);
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 0;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 0;
             Type(dlg, "tucStickup", "2");
             Assert.True(Ok(dlg), Messages(dlg));
 
@@ -101,7 +97,7 @@ namespace TORDERIO.Tests
             dlg.LoadData(null);
             Type(dlg, "txtGeotechnicalName", "G1");
             Type(dlg, "tucDepthToWater", "5");
-            F<CheckBox>(dlg, "chkNominalValues").Checked = true;
+            Get<CheckBox>(dlg, "chkNominalValues").Checked = true;
             Call(dlg, "UpdateGeoBeforeLayer"); // what Add layer does before it opens the layer editor
             CGeotechnical geo = (CGeotechnical)dlg.GetData();
             Assert.True(AddLayer(dlg, geo, 0, LayerTypes.Soil, "3.048", "18", "10", "30", "0", "0")); // metric: 10 ft
@@ -115,7 +111,7 @@ namespace TORDERIO.Tests
             Assert.Equal(new object[] { "G1", 5.0, 1, 10.0, LayerTypes.Soil, 13.123 },
                 new object[] { g.Name, g.DepthToWater, g.NominalProperties, Math.Round(g.Layers[0].DepthToBottomOfLayer, 6), g.Layers[0].LayerType, Math.Round(g.Layers[1].DepthToBottomOfLayer, 3) });
             dlg.LoadData(g);
-            Assert.Equal(2, F<DataGridView>(dlg, "gridGeotechnical").Rows.Count);
+            Assert.Equal(2, Get<DataGridView>(dlg, "gridGeotechnical").Rows.Count);
             Assert.True(AddLayer(dlg, g, 2, LayerTypes.Rock, "9", "22", "1000", "0", "100", "150"));
             Call(dlg, "cmdCancel_Click", dlg, EventArgs.Empty);
 
@@ -128,9 +124,9 @@ namespace TORDERIO.Tests
         {
             using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
             {
-                Call(lay, "LoadData", geo, index, true, F<object>(owner, "m_dbTransaction"));
-                F<ComboBox>(lay, "cboUnitType").SelectedIndex = 1;
-                F<ComboBox>(lay, "cboLayerType").SelectedIndex = (int)type;
+                Call(lay, "LoadData", geo, index, true, Get<object>(owner, "m_dbTransaction"));
+                Get<ComboBox>(lay, "cboUnitType").SelectedIndex = 1;
+                Get<ComboBox>(lay, "cboLayerType").SelectedIndex = (int)type;
                 string[] fields = { "tucDepth", "tucWeight", "tucPressuremeter", "tucFriction", "tucStrength", "tucRockStrength" };
                 for (int i = 0; i < fields.Length; i++)
                     Type(lay, fields[i], metric[i]);
@@ -149,7 +145,7 @@ namespace TORDERIO.Tests
             frmPerformance dlg = Reopen(path).dlgPerformance;
             dlg.LoadData(null);
             Type(dlg, "txtPerformanceName", "P1");
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
             Type(dlg, "tucTotalDeflection", "50.8");
             Type(dlg, "tucRotation", "1");
             Type(dlg, "tucNRDeflection", "12.7");
@@ -180,8 +176,8 @@ namespace TORDERIO.Tests
             frmBackfill dlg = main.dlgBackfill;
             dlg.LoadData(null);
             Type(dlg, "txtBackfillName", "B1");
-            F<RadioButton>(dlg, "rdoSoil").Checked = true;
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
+            Get<RadioButton>(dlg, "rdoSoil").Checked = true;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
             Type(dlg, "tucAnnulus", "0.1524");
             Type(dlg, "tucTotalUnitWeight", "20");
             Type(dlg, "tucShearStrength", "0");
@@ -194,12 +190,12 @@ namespace TORDERIO.Tests
             dlg.LoadData(null);
             dlg.Show();
             Type(dlg, "txtBackfillName", "B2");
-            F<RadioButton>(dlg, "rdoConcrete").Checked = true;
+            Get<RadioButton>(dlg, "rdoConcrete").Checked = true;
             Type(dlg, "tucAnnulus", "0.5");
             Type(dlg, "tucTotalUnitWeight", "150");
             Type(dlg, "tucConcreteStrength", "4000");
-            F<ComboBox>(dlg, "cBoxUndrainedShearStrength").SelectedIndex = 1;
-            F<ComboBox>(dlg, "cboxDeformationModulus").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cBoxUndrainedShearStrength").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cboxDeformationModulus").SelectedIndex = 1;
             double derivedModulus = English(dlg, "tucPressuremeter");
             Assert.True(derivedModulus > 0);
             Assert.True(Ok(dlg), Messages(dlg));
@@ -210,7 +206,7 @@ namespace TORDERIO.Tests
             Assert.Equal(new object[] { true, 0.5, 30.0, 1.45, -1.0, -1.0, 4000.0 }, new object[] { soil.BackfillSoil, Math.Round(soil.AnnulusThickness, 6),
                 soil.FrictionAngle, Math.Round(soil.Pressuremeter, 2), concrete.ShearStrength, concrete.Pressuremeter, concrete.ConcreteStrength });
             dlg.LoadData(concrete);
-            Assert.Equal(1, F<ComboBox>(dlg, "cboxDeformationModulus").SelectedIndex);
+            Assert.Equal(1, Get<ComboBox>(dlg, "cboxDeformationModulus").SelectedIndex);
             Assert.Equal(derivedModulus, English(dlg, "tucPressuremeter"), 6);
 
             dlg.LoadData(null);
@@ -229,15 +225,15 @@ namespace TORDERIO.Tests
             frmConcrete dlg = Reopen(path).dlgConcrete;
             dlg.LoadData(null);
             Type(dlg, "txtConcreteName", "C1");
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 1;
             Type(dlg, "tucConcrete", "27.579");
             Type(dlg, "tucCover", "76.2");
             Type(dlg, "cboBarMultiple", "2");
-            F<RadioButton>(dlg, "rdoConcreteShearStressACIMethod").Checked = true;
+            Get<RadioButton>(dlg, "rdoConcreteShearStressACIMethod").Checked = true;
             Assert.True(Ok(dlg), Messages(dlg));
 
             dlg.LoadData(null);
-            F<ComboBox>(dlg, "cboUnitType").SelectedIndex = 0;
+            Get<ComboBox>(dlg, "cboUnitType").SelectedIndex = 0;
             Type(dlg, "tucCover", "2.5");
             Call(dlg, "cmdSaveDefaultConcrete_Click", dlg, EventArgs.Empty);
 
@@ -260,37 +256,37 @@ namespace TORDERIO.Tests
             frmMain main = Reopen(path);
 
             main.dlgFoundation.LoadData(null);
-            Assert.True((bool)Import(main.dlgFoundation, "F2,Direct Embedded Pole,2.5,1"));
-            Assert.False((bool)Import(main.dlgFoundation, "F3,Drilled Shaft,3"));
-            Assert.Equal("F2", F<TextBox>(main.dlgFoundation, "txtFoundationName").Text);
-            Assert.True(F<RadioButton>(main.dlgFoundation, "rdoDirectEmbedded").Checked);
+            Assert.True(Import(main.dlgFoundation, "F2,Direct Embedded Pole,2.5,1"));
+            Assert.False(Import(main.dlgFoundation, "F3,Drilled Shaft,3"));
+            Assert.Equal("F2", Get<TextBox>(main.dlgFoundation, "txtFoundationName").Text);
+            Assert.True(Get<RadioButton>(main.dlgFoundation, "rdoDirectEmbedded").Checked);
             Assert.Equal(2.5, Shown(main.dlgFoundation, "tucDiameter"));
 
             main.dlgPerformance.LoadData(null);
-            Assert.True((bool)Import(main.dlgPerformance, "P2\t2\t1\t0.5\t0.25"));
-            Assert.False((bool)Import(main.dlgPerformance, "P3,2"));
+            Assert.True(Import(main.dlgPerformance, "P2\t2\t1\t0.5\t0.25"));
+            Assert.False(Import(main.dlgPerformance, "P3,2"));
             Assert.Equal(0.25, Shown(main.dlgPerformance, "tucNRRotation"));
 
             // One value per line, as the format lists them; the empty line is the unused concrete strength.
             main.dlgBackfill.LoadData(null);
-            Assert.True((bool)Import(main.dlgBackfill, "B2\nSoil\n0.5\n120\n1\n\n2\n30"));
-            Assert.False((bool)Import(main.dlgBackfill, "B3\nSoil"));
-            Assert.Equal(new object[] { "B2", true, 2.0, 30.0 }, new object[] { F<TextBox>(main.dlgBackfill, "txtBackfillName").Text,
-                F<RadioButton>(main.dlgBackfill, "rdoSoil").Checked, Shown(main.dlgBackfill, "tucPressuremeter"), Shown(main.dlgBackfill, "tucFrictionAngle") });
+            Assert.True(Import(main.dlgBackfill, "B2\nSoil\n0.5\n120\n1\n\n2\n30"));
+            Assert.False(Import(main.dlgBackfill, "B3\nSoil"));
+            Assert.Equal(new object[] { "B2", true, 2.0, 30.0 }, new object[] { Get<TextBox>(main.dlgBackfill, "txtBackfillName").Text,
+                Get<RadioButton>(main.dlgBackfill, "rdoSoil").Checked, Shown(main.dlgBackfill, "tucPressuremeter"), Shown(main.dlgBackfill, "tucFrictionAngle") });
 
             main.dlgConcrete.LoadData(null);
-            Assert.True((bool)Import(main.dlgConcrete, "C2,4,60,60,3,8,4,2,FALSE,0,0,ACI,1.2"));
-            Assert.False((bool)Import(main.dlgConcrete, "C3,4"));
-            Assert.Equal(new object[] { "C2", "8", true, 2, "1.2" }, new object[] { F<TextBox>(main.dlgConcrete, "txtConcreteName").Text,
-                F<ComboBox>(main.dlgConcrete, "cboLong").SelectedItem.ToString(), F<RadioButton>(main.dlgConcrete, "rdoConcreteShearStressACIMethod").Checked,
-                F<ComboBox>(main.dlgConcrete, "cBoxMinimumReinforcementRatio").SelectedIndex, F<TextBox>(main.dlgConcrete, "txtMinimumLongitudinalReinforcement").Text });
+            Assert.True(Import(main.dlgConcrete, "C2,4,60,60,3,8,4,2,FALSE,0,0,ACI,1.2"));
+            Assert.False(Import(main.dlgConcrete, "C3,4"));
+            Assert.Equal(new object[] { "C2", "8", true, 2, "1.2" }, new object[] { Get<TextBox>(main.dlgConcrete, "txtConcreteName").Text,
+                Get<ComboBox>(main.dlgConcrete, "cboLong").SelectedItem.ToString(), Get<RadioButton>(main.dlgConcrete, "rdoConcreteShearStressACIMethod").Checked,
+                Get<ComboBox>(main.dlgConcrete, "cBoxMinimumReinforcementRatio").SelectedIndex, Get<TextBox>(main.dlgConcrete, "txtMinimumLongitudinalReinforcement").Text });
 
             using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
             {
                 lay.LoadData(new CGeotechnical(false), 0, true, null);
-                Assert.True((bool)Import(lay, "Rock,30,150,500,0,5,10"));
-                Assert.False((bool)Import(lay, "Rock,30"));
-                Assert.Equal((int)LayerTypes.Rock, F<ComboBox>(lay, "cboLayerType").SelectedIndex);
+                Assert.True(Import(lay, "Rock,30,150,500,0,5,10"));
+                Assert.False(Import(lay, "Rock,30"));
+                Assert.Equal((int)LayerTypes.Rock, Get<ComboBox>(lay, "cboLayerType").SelectedIndex);
                 Assert.Equal(10.0, Shown(lay, "tucRockStrength"));
             }
 

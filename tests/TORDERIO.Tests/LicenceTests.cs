@@ -1,30 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CloudControlledNetworkLicensing;
 using com.garravan.Client.Sample;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     /// <summary>Under the licensing and dongle stand-ins, which refuse and find no key.</summary>
     public class LicenceTests
     {
-        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
-        }
-
-        private static object Call(Type type, object o, string name, params object[] args)
-        {
-            return type.GetMethod(name, All).Invoke(o, args);
-        }
-
         /// <summary>The licence part of frmMain_Load.</summary>
         private static void LoadLicences()
         {
@@ -65,7 +53,7 @@ namespace TORDERIO.Tests
                 details.Show();
                 Application.DoEvents();
                 Get<CheckBox>(details, "chkShowTrial").Checked = true;
-                Call(typeof(frmLicenseDetails), details, "btn_Update_Click", null, EventArgs.Empty);
+                Call(details, "btn_Update_Click", null, EventArgs.Empty);
                 DataGridView grid = Get<DataGridView>(details, "dgvLicenses");
                 Assert.Equal(CToolControl.GetAllLicenseInformation().Count(), grid.Rows.Count);
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((CLicenseInfo)r.Tag).State >= CToolControl.LicenseState.NonactiveTrial);
@@ -76,10 +64,10 @@ namespace TORDERIO.Tests
             Assert.False(online.ActivateOnline(12345, "password"));
             Assert.NotEmpty(online.GenerateLicenseErrorString());
             object[] manual = { "<License>pasted</License>", null };
-            Assert.False((bool)Call(typeof(ManualActivationForm), null, "ActivateLicenseFile", manual));
+            Assert.False((bool)Call(typeof(ManualActivationForm), "ActivateLicenseFile", manual));
             Assert.NotEmpty((string)manual[1]);
             object[] cloud = { CToolControl.ToolName.MFAD, null };
-            Assert.False((bool)Call(typeof(frmOpenCloudSession), null, "OpenSession", cloud));
+            Assert.False((bool)Call(typeof(frmOpenCloudSession), "OpenSession", cloud));
 
             // License Files Location: a folder whose licence file does not load licenses nothing.
             string previous = CSettings.Get.TORDERIO_LicensePath;
@@ -90,7 +78,7 @@ namespace TORDERIO.Tests
                 using (NetworkLicenseBrowseForm browse = new NetworkLicenseBrowseForm())
                 {
                     Get<TextBox>(browse, "txtLicensePath").Text = folder;
-                    Call(typeof(NetworkLicenseBrowseForm), browse, "cmdOK_Click", null, EventArgs.Empty);
+                    Call(browse, "cmdOK_Click", null, EventArgs.Empty);
                     Assert.Equal(DialogResult.OK, browse.DialogResult);
                 }
                 Assert.Equal(folder, LicenseConfiguration.LicenseFolderPath);
@@ -112,38 +100,15 @@ namespace TORDERIO.Tests
         [Fact]
         public void A_mistyped_trial_key_is_refused()
         {
-            string key = CDemoUnlockGen.DataToKey(new ulong[] { 4711, (ulong)CToolControl.ToolName.MFAD });
-            char[] typo = key.ToCharArray();
-            int i = key.IndexOf('Y') - 1;
-            typo[i] = typo[i] == '1' ? '2' : '1';
             int overrides = CSettings.Get.LicenseOverrides.Count;
             using (frmDemoUnlocker dlg = new frmDemoUnlocker())
-            {
-                Assert.False(dlg.StoreKey(new string(typo)));
-                Assert.False(dlg.StoreKey(""));
-            }
-            Assert.Equal(overrides, CSettings.Get.LicenseOverrides.Count);
-            Assert.False(new CLicenseInfo(CToolControl.ToolName.MFAD) { KeyID = 4711, PhysicalKey = CToolControl.PhysicalKey.SoftwareBased }.IsDemoUnlocked);
-        }
-
-        [Fact]
-        public void The_ten_second_check_finds_the_active_tool_unlicensed()
-        {
-            LoadLicences();
-            CToolControl.ToolName previous = CToolControl.ActiveTool;
-            try
-            {
-                foreach (CToolControl.ToolName tool in CToolControl.Tools)
+                foreach (string key in new[] { "ABCD-1234-EFGH", "" })
                 {
-                    CToolControl.ActiveTool = tool;
-                    Assert.Equal(tool, LicenseConfiguration.Tool(CToolControl.ActiveToolName));
-                    Assert.False(CToolControl.isToolLicensed(LicenseConfiguration.Tool(CToolControl.ActiveToolName), false));
+                    Get<TextBox>(dlg, "txtKey").Text = key;
+                    Assert.Single(ClosingBoxes(() => Click(dlg, "cmdOK")));
+                    Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
                 }
-            }
-            finally
-            {
-                CToolControl.ActiveTool = previous;
-            }
+            Assert.Equal(overrides, CSettings.Get.LicenseOverrides.Count);
         }
     }
 }

@@ -2,47 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     public class LoadTests
     {
-        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static object Get(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All);
-                if (f != null) return f.GetValue(o);
-                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
-                if (p != null) return p.GetValue(o);
-            }
-            throw new MissingMemberException(name);
-        }
-
-        private static void Set(object o, string name, object value)
-        {
-            o.GetType().GetProperty(name).SetValue(o, value);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, All | BindingFlags.DeclaredOnly);
-                if (m != null) return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(name);
-        }
-
         /// <summary>As frmMain's NewLoad/OpenLoad/CloneLoad, shown modeless instead of ShowDialog.</summary>
         private static void Open(frmLoadBase dlg, CLoad load, bool clone)
         {
@@ -71,10 +42,10 @@ namespace TORDERIO.Tests
             using (frmLoadLayer layer = new frmLoadLayer(dlg))
             {
                 Call(layer, "LoadData", load, index, add, Get(dlg, "m_dbTransaction"));
-                ((TextBox)Get(layer, "txtMName")).Text = name;
-                ((TextBoxUnitConverter)Get(layer, "tucMShear")).Value = shear;
-                ((TextBoxUnitConverter)Get(layer, "tucMMoment")).Value = moment;
-                ((TextBoxUnitConverter)Get(layer, "tucMAxial")).Value = axial;
+                Get<TextBox>(layer, "txtMName").Text = name;
+                Get<TextBoxUnitConverter>(layer, "tucMShear").Value = shear;
+                Get<TextBoxUnitConverter>(layer, "tucMMoment").Value = moment;
+                Get<TextBoxUnitConverter>(layer, "tucMAxial").Value = axial;
                 Call(layer, "cmdOk_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, layer.DialogResult);
             }
@@ -102,7 +73,7 @@ namespace TORDERIO.Tests
             frmMain main = TestProgram.Start(CToolControl.ToolName.MFAD, path);
             frmLoad dlg = (frmLoad)main.dlgLoad;
             Open(dlg, null, false);
-            ((TextBox)Get(dlg, "txtLoadName")).Text = "Line A";
+            Get<TextBox>(dlg, "txtLoadName").Text = "Line A";
             EditCase(dlg, 0, true, "Wind", 10, 200, 40);
             EditCase(dlg, 1, true, "Ice", 12, 150, 60);
             EditCase(dlg, 2, true, "Broken", 22, 420, 45);
@@ -118,7 +89,7 @@ namespace TORDERIO.Tests
             dlg = (frmLoad)main.dlgLoad;
             Open(dlg, load, false);
             EditCase(dlg, 1, false, "Ice2", 13, 160, 61);
-            ((DataGridView)Get(dlg, "gridLoad")).CurrentCell = ((DataGridView)Get(dlg, "gridLoad"))[1, 0];
+            Get<DataGridView>(dlg, "gridLoad").CurrentCell = Get<DataGridView>(dlg, "gridLoad")[1, 0];
             Call(dlg, "cmdDelete_Click", null, EventArgs.Empty);
             Ok(dlg);
 
@@ -128,7 +99,7 @@ namespace TORDERIO.Tests
             AssertCase(load[1], "Broken", 22, 420, 45);
 
             // Delete, behind frmMain.DeleteLoad's question.
-            typeof(frmMain).GetField("m_SelectedLoad", All).SetValue(main, load);
+            Set(main, "m_SelectedLoad", load);
             Call(main, "RaiseDeleteLoadEvent");
             TestProgram.Start(CToolControl.ToolName.MFAD, path);
             Assert.Empty(CSystemState.LoadCollection);
@@ -140,7 +111,7 @@ namespace TORDERIO.Tests
             string path = TestProgram.NewPath("mfaddrop");
             frmLoad dlg = (frmLoad)TestProgram.Start(CToolControl.ToolName.MFAD, path).dlgLoad;
             Open(dlg, null, false);
-            ((TextBox)Get(dlg, "txtLoadName")).Text = "Line D";
+            Get<TextBox>(dlg, "txtLoadName").Text = "Line D";
             EditCase(dlg, 0, true, "Wind", 10, 200, 40);
 
             // What cmdCancel_Click does once its question is answered Yes.
@@ -159,7 +130,7 @@ namespace TORDERIO.Tests
             string path = TestProgram.NewPath(tool + "load");
             frmTLoad dlg = (frmTLoad)TestProgram.Start(tool, path).dlgLoad;
             Open(dlg, null, false);
-            ((TextBox)Get(dlg, "txtLoadName")).Text = "Line B";
+            Get<TextBox>(dlg, "txtLoadName").Text = "Line B";
             object uc = Get(dlg, hfad ? "hfadLoadControl" : "tfadLoadControl");
             Set(uc, "AxialUpliftName", "Wind1"); Set(uc, "MaxAxialUplift", 40.0); Set(uc, "AssoShearUplift", 10.0);
             Set(uc, "AxialCompressionName", "Ice1"); Set(uc, "MaxAxialCompression", 60.0); Set(uc, "AssoShearCompression", 12.0);
@@ -281,7 +252,7 @@ namespace TORDERIO.Tests
 
             // btnImport_Click shows this exception's message under "Could Not Import Data".
             Assert.IsType(error, Record.Exception(() => dlg.ImportFile(WriteFile(ext, "n/a"))));
-            Assert.Equal("", ((UCHFADLoad)Get(dlg, "hfadLoadControl")).AxialUpliftName);
+            Assert.Equal("", Get<UCHFADLoad>(dlg, "hfadLoadControl").AxialUpliftName);
             dlg.FinishedWithForm();
         }
     }

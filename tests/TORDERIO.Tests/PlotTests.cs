@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
 using Nevron.Chart;
@@ -10,33 +9,12 @@ using Nevron.Chart.WinForm;
 using Nevron.Serialization;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     public class PlotTests
     {
-        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingMemberException(name);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, All | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, args); return; }
-            }
-            throw new MissingMethodException(name);
-        }
-
         /// <summary>A drilled shaft in one clay layer, with the tool's load cases, saved and set active.</summary>
         private static void NewActiveCase(CToolControl.ToolName tool)
         {
@@ -70,22 +48,22 @@ namespace TORDERIO.Tests
             Application.DoEvents();
             // The window refuses a run while its freshly shown messages are new.
             System.Threading.Thread.Sleep(TORDERIO.Properties.Settings.Default.MinValidationDisplayTime);
-            Button run = (Button)Field(analysis, "cmdRun");
+            Button run = Get<Button>(analysis, "cmdRun");
             Call(analysis, "cmdRun_Click", run, EventArgs.Empty);
-            Assert.True(((Button)Field(analysis, "cmdPlot")).Enabled);
+            Assert.True(Get<Button>(analysis, "cmdPlot").Enabled);
             return analysis;
         }
 
         /// <summary>What "Generate Plot" opens (cmdPlot_Click without its ShowDialog).</summary>
         private static frmPlots Plots(frmAnalysis analysis)
         {
-            frmPlots plots = new frmPlots((CCase)Field(analysis, "m_ActiveCase"), (CAlgorithms)Field(analysis, "TORDERIOAlgorithm"));
+            frmPlots plots = new frmPlots(Get<CCase>(analysis, "m_ActiveCase"), Get<CAlgorithms>(analysis, "TORDERIOAlgorithm"));
             plots.Show();
             Application.DoEvents();
             return plots;
         }
 
-        private static NChart Chart(frmPlots plots, string name) => ((NChartControl)Field(plots, name)).Charts[0];
+        private static NChart Chart(frmPlots plots, string name) => Get<NChartControl>(plots, name).Charts[0];
 
         private static void AssertPoints(NChart chart, int index, IEnumerable<double> y, IEnumerable<double> x)
         {
@@ -105,7 +83,7 @@ namespace TORDERIO.Tests
         {
             foreach (string name in charts)
             {
-                string file = (string)((NChartControl)Field(plots, name)).Tag;
+                string file = (string)Get<NChartControl>(plots, name).Tag;
                 Assert.True(File.Exists(file), name);
                 Assert.StartsWith(CUtil.GetTempChartDirectory(), file);
                 using (FileStream s = File.OpenRead(file)) Assert.Equal(0xD8FF, s.ReadByte() | s.ReadByte() << 8);
@@ -122,7 +100,7 @@ namespace TORDERIO.Tests
                 using (frmAnalysis analysis = Run(CToolControl.ToolName.MFAD))
                 using (frmPlots plots = Plots(analysis))
                 {
-                    CMFADAlgorithms a = (CMFADAlgorithms)Field(analysis, "TORDERIOAlgorithm");
+                    CMFADAlgorithms a = Get<CMFADAlgorithms>(analysis, "TORDERIOAlgorithm");
                     Func<IEnumerable<double>, string, string, IEnumerable<double>> m = (v, from, to) => v.Select(d => UnitConverter.convert(d, from, to));
                     IEnumerable<double> depth = m(a.PlotDepth, "ft", "m");
                     Assert.NotEmpty(a.PlotDepth);
@@ -141,15 +119,15 @@ namespace TORDERIO.Tests
                     Assert.Equal("Depth [m]", Chart(plots, "chartShear_Nevron").Axis(StandardAxis.PrimaryY).ScaleConfigurator.Title.Text);
 
                     AssertJpegs(plots, "chartDeflection_Nevron", "chartShear_Nevron", "chartMoment_Nevron", "chartPressure_Nevron", "chartDetailedPerformance_Nevron");
-                    Assert.False(((Button)Field(plots, "cmdMarkers")).Visible);
+                    Assert.False(Get<Button>(plots, "cmdMarkers").Visible);
 
                     // The appearance "Chart Properties" saves beside the database (cmdChartEditor_Click after its editor) is loaded next time.
-                    NChartControl chart = (NChartControl)Field(plots, "chartMoment_Nevron");
+                    NChartControl chart = Get<NChartControl>(plots, "chartMoment_Nevron");
                     string style = Path.Combine(Path.GetDirectoryName(CSettings.Get.DBPath), "MFAD_Moment.xml");
                     chart.BackColor = Color.Khaki;
                     chart.Serializer.SaveControlStateToFile(style, PersistencyFormat.Xml, new NAppearanceSerializationFilter());
                     using (frmPlots again = Plots(analysis))
-                        Assert.Equal(Color.Khaki, ((NChartControl)Field(again, "chartMoment_Nevron")).BackColor);
+                        Assert.Equal(Color.Khaki, Get<NChartControl>(again, "chartMoment_Nevron").BackColor);
                     File.Delete(style);
 
                     // Once plotted (cmdPlot_Click past its dialog), a re-run writes the plots again without the window.
@@ -174,7 +152,7 @@ namespace TORDERIO.Tests
             using (frmAnalysis analysis = Run(tool))
             using (frmPlots plots = Plots(analysis))
             {
-                CAlgorithms algorithm = (CAlgorithms)Field(analysis, "TORDERIOAlgorithm");
+                CAlgorithms algorithm = Get<CAlgorithms>(analysis, "TORDERIOAlgorithm");
                 List<CHFADAlgorithms> pairs = algorithm is CTFADAlgorithms t ? new List<CHFADAlgorithms> { t.Axial, t.Shear } : ((CMultiAlgorithms<CHFADAlgorithms>)algorithm).ToList();
                 NChart shear = Chart(plots, "chartShear_Nevron"), moment = Chart(plots, "chartMoment_Nevron");
                 Assert.Equal(4, shear.Series.Count);
@@ -192,7 +170,7 @@ namespace TORDERIO.Tests
                     Assert.Equal(a.CompressionMomentMarkerVisible ? a.PlotCompressionMoment.Max() : (double?)null, Marker(moment, StandardAxis.PrimaryX, a.CompressionLoadName));
                 }
                 Assert.Contains(pairs, a => a.UpliftShearMarkerVisible || a.CompressionShearMarkerVisible);
-                TabControl tabs = (TabControl)Field(plots, "tabControlPlots");
+                TabControl tabs = Get<TabControl>(plots, "tabControlPlots");
                 Assert.Equal(new[] { "tabPageShear", "tabPageMoment" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
                 Assert.True(tabs.TabPages[0].Visible);
                 AssertJpegs(plots, "chartShear_Nevron", "chartMoment_Nevron");
@@ -200,7 +178,7 @@ namespace TORDERIO.Tests
                 // Markers dialog on the shear tab: hide every marker but the first curve's, placed at the top left.
                 using (FrmPlots_Markers markers = new FrmPlots_Markers(algorithm, CHFADAlgorithms.ForceType.Shear))
                 {
-                    DataGridView grid = (DataGridView)Field(markers, "dataGridView_Data");
+                    DataGridView grid = Get<DataGridView>(markers, "dataGridView_Data");
                     DataGridViewComboBoxColumn visible = (DataGridViewComboBoxColumn)grid.Columns[1], location = (DataGridViewComboBoxColumn)grid.Columns[2];
                     Assert.Equal(pairs[1].CompressionLoadName, grid[0, 3].Value);
                     for (int row = 0; row < 4; row++) grid[1, row].Value = visible.Items[row == 0 ? 1 : 0];
@@ -209,7 +187,7 @@ namespace TORDERIO.Tests
                     Assert.Equal(DialogResult.OK, markers.DialogResult);
                 }
                 // What cmdMarkers_Click does on OK.
-                typeof(frmPlots).GetField("MarkersHaveBeenPersonalized", All).SetValue(plots, true);
+                Set(plots, "MarkersHaveBeenPersonalized", true);
                 if (tool == CToolControl.ToolName.HFAD) plots.loadChartsHFAD(); else plots.loadChartsTFAD();
 
                 List<NAxisConstLine> lines = shear.Axis(StandardAxis.PrimaryX).ConstLines.Where(c => c.Text != "").ToList();

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TORDERIO;
 using TORDERIO.Database;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
@@ -14,36 +14,16 @@ namespace TORDERIO.Tests
     /// </summary>
     public class ProjectTreeTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
         /// <summary>The main window is shared: leave no case node selected for the next test.</summary>
         public void Dispose()
         {
             Call(CSystemState.MainForm, "setActiveNode", CSystemState.MainForm.treeProjects.Nodes[0]);
         }
 
-        private static object Call(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethods(Any).FirstOrDefault(i => i.Name == method && i.GetParameters().Length == args.Length);
-                if (m != null) return m.Invoke(o, args);
-            }
-        }
-
-        private static T Ctl<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null) return (T)f.GetValue(form);
-            }
-        }
-
         private static void Ok(Form form, params string[] textBoxesAndValues)
         {
             for (int i = 0; i < textBoxesAndValues.Length; i += 2)
-                Ctl<TextBox>(form, textBoxesAndValues[i]).Text = textBoxesAndValues[i + 1];
+                Get<TextBox>(form, textBoxesAndValues[i]).Text = textBoxesAndValues[i + 1];
             Call(form, "cmdOk_Click", form, EventArgs.Empty);
         }
 
@@ -76,7 +56,7 @@ namespace TORDERIO.Tests
             main.dlgCase.Init();
             main.dlgCase.LoadData(structure);
             main.dlgCase.ParentStructure = structure;
-            Ctl<CheckBox>(main.dlgCase, "chkLockLibraries").Checked = true;
+            Get<CheckBox>(main.dlgCase, "chkLockLibraries").Checked = true;
             Ok(main.dlgCase, "txtCaseName", "Case " + suffix, "txtCaseDescription", "Tangent");
             return CSystemState.getCaseByName("Case " + suffix);
         }
@@ -172,7 +152,7 @@ namespace TORDERIO.Tests
             frmMain main = TestProgram.Start(CToolControl.ToolName.MFAD, path);
             CCase c = NewProjectStructureCase(main, "E");
             main.dlgCase.LoadData(c);
-            Ctl<RadioButton>(main.dlgCase, "rdoDrilled").Checked = true;
+            Get<RadioButton>(main.dlgCase, "rdoDrilled").Checked = true;
             Ok(main.dlgCase);
             CFoundation shaft = new CFoundation(false) { FoundationName = "Shaft", FoundationPoleType = PoleType.DrilledShaft };
             CDatabase.AddFoundation(shaft, true);
@@ -182,7 +162,7 @@ namespace TORDERIO.Tests
             {
                 dlg.setPoleTypeFilter(c.DirectEmbedded);
                 dlg.Show();
-                ListBox items = Ctl<ListBox>(dlg, "lstItems");
+                ListBox items = Get<ListBox>(dlg, "lstItems");
                 Assert.Equal(new[] { "Shaft" }, items.Items.Cast<CFoundation>().Select(f => f.FoundationName));
                 items.SelectedIndex = 0;
                 Call(dlg, "cmdOk_Click", dlg, EventArgs.Empty);
@@ -196,8 +176,8 @@ namespace TORDERIO.Tests
             Assert.Equal(new[] { "Shaft", "Pole" }, main.treeLibraries.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Select(main, caseNode);
             Call(main, "contextMenuCaseNode_Opening", null, new System.ComponentModel.CancelEventArgs());
-            Assert.False(Ctl<ToolStripMenuItem>(main, "assignBackfillToolStripMenuItem").Enabled);
-            Assert.True(Ctl<ToolStripMenuItem>(main, "assignConcreteToolStripMenuItem").Enabled);
+            Assert.False(Get<ToolStripMenuItem>(main, "assignBackfillToolStripMenuItem").Enabled);
+            Assert.True(Get<ToolStripMenuItem>(main, "assignConcreteToolStripMenuItem").Enabled);
 
             main.dlgCase.LoadData(c, true, false);
             Ok(main.dlgCase);

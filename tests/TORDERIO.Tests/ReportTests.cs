@@ -2,28 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using TORDERIO;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     public class ReportTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>frmReport reads its templates from Application.StartupPath\Templates: under the test runner
-        /// that is the runner's folder, so the built templates are put there.</summary>
-        static ReportTests()
-        {
-            string to = Path.Combine(Application.StartupPath, "Templates");
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(frmReport).Assembly.Location), "Templates"), "*.docx"))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
-        }
-
         /// <summary>A new database whose active case is a 3 ft pole or shaft in sand over clay with the tool's loads
         /// (shear, moment, axial); the case is analysed at 20 ft in the tool's analysis window, which is returned shown.</summary>
         private static frmAnalysis Analyse(CToolControl.ToolName tool, PoleType pole)
@@ -63,29 +51,6 @@ namespace TORDERIO.Tests
             return form;
         }
 
-        private static T Get<T>(frmAnalysis form, string field) => (T)typeof(frmAnalysis).GetField(field, Private).GetValue(form);
-
-        /// <summary>Clicks a button of the window through its handler, as the button's Click does (or as the
-        /// window calls the handler itself, with no sender).</summary>
-        private static void Click(Form form, string button, bool byUser = true)
-        {
-            Type type = form is frmAnalysis ? typeof(frmAnalysis) : form.GetType();
-            type.GetMethod(button + "_Click", Private).Invoke(form, new object[] { byUser ? type.GetField(button, Private).GetValue(form) : null, EventArgs.Empty });
-        }
-
-        /// <summary>Runs the action while a timer closes the modal boxes it shows; returns their captions.</summary>
-        private static List<string> ClosingBoxes(Action action)
-        {
-            var captions = new List<string>();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { captions.Add(f.Text); f.Close(); } };
-                timer.Start();
-                action();
-            }
-            return captions;
-        }
-
         /// <summary>The analysis window's report button, then the report window it opened.</summary>
         private static frmReport Report(frmAnalysis form, string button)
         {
@@ -94,7 +59,7 @@ namespace TORDERIO.Tests
         }
 
         private static Dictionary<string, string> Fields(frmReport report) =>
-            ((MergeFieldCollection)typeof(frmReport).GetField("MergeFields", Private).GetValue(report)).Cast<MergeField>()
+            Get<MergeFieldCollection>(report, "MergeFields").Cast<MergeField>()
                 .GroupBy(f => f.MergeFieldName).ToDictionary(g => g.Key, g => g.First().Text);
 
         private static int Rows(frmReport report, Enum table) =>

@@ -3,28 +3,21 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TORDERIO;
 using TORDERIO.WebReferences;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
     public class SettingsAndUpdateTests
     {
-        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
-        }
-
         /// <summary>A restart of the settings: the next CSettings.Get loads settings.xml again.</summary>
         private static CSettings Restart()
         {
-            typeof(CSettingsManager).GetField("_settings", All).SetValue(null, null);
+            Set(typeof(CSettingsManager), "_settings", null);
             return CSettings.Get;
         }
 
@@ -39,7 +32,7 @@ namespace TORDERIO.Tests
                 Get<TextBox>(dlg, "txtEngineerName").Text = " A. Engineer ";
                 Get<ComboBox>(dlg, "cboDocType").SelectedIndex = 3;
                 Get<TextBox>(dlg, "txtLicensePath").Text = TestProgram.Folder;
-                dlg.GetType().GetMethod("cmdOK_Click", All).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                Call(dlg, "cmdOK_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
 
@@ -95,7 +88,7 @@ namespace TORDERIO.Tests
                 Assert.Fail("The update service did not start: " + exe);
             }
             // The program's endpoint (App.config) at the test's port.
-            typeof(CUpdater).GetField("Client", All).SetValue(null, Activator.CreateInstance(typeof(ValvaLioServiceSoapClient),
+            Set(typeof(CUpdater), "Client", Activator.CreateInstance(typeof(ValvaLioServiceSoapClient),
                 "ValvaLioServiceSoap", "http://127.0.0.1:" + port + "/ValvaLioService.asmx"));
             CUpdater.ResetConnection();
             return service;

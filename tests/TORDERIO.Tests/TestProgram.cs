@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TORDERIO;
@@ -14,6 +16,7 @@ namespace TORDERIO.Tests
     /// </summary>
     internal static class TestProgram
     {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "torderio-tests-" + Guid.NewGuid().ToString("N"));
         private static frmMain main;
 
@@ -22,6 +25,12 @@ namespace TORDERIO.Tests
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("TORDERIO_SETTINGS_PATH", Path.Combine(Folder, "settings.xml"));
             DBUpdater.ActiveMode = DBUpdater.Mode.Automatic;
+            // frmReport reads its templates from Application.StartupPath\Templates: under the test runner that
+            // is the runner's folder, so the built templates are put there.
+            string to = Path.Combine(Application.StartupPath, "Templates");
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(frmReport).Assembly.Location), "Templates"), "*.docx"))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
         }
 
         public static string NewPath(string name)
@@ -40,9 +49,80 @@ namespace TORDERIO.Tests
             }
             Assert.True(main.EvaluateDatabaseOpenResult(main.OpenDatabase(dbPath ?? NewPath(tool.ToString()), OpeningMode.Open_New)));
             main.SetupFormForSelectedTool(false);
-            ((Timer)typeof(frmMain).GetField("tmrLicenseCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Enabled = false;
+            Get<Timer>(main, "tmrLicenseCheck").Enabled = false;
             main.ReloadDataFromDatabase();
             return main;
+        }
+
+        /// <summary>A field or property of the object (a type for its static ones), declared on its type or a base type.</summary>
+        public static object Get(object o, string name)
+        {
+            for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o is Type ? null : o);
+                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
+                if (p != null) return p.GetValue(o is Type ? null : o);
+            }
+            throw new MissingMemberException(name);
+        }
+
+        public static T Get<T>(object o, string name) => (T)Get(o, name);
+
+        /// <summary>Sets a field or property of the object (a type for its static ones).</summary>
+        public static void Set(object o, string name, object value)
+        {
+            for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+                if (f != null) { f.SetValue(o is Type ? null : o, value); return; }
+                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
+                if (p != null) { p.SetValue(o is Type ? null : o, value); return; }
+            }
+            throw new MissingMemberException(name);
+        }
+
+        /// <summary>Calls the method of that name and number of arguments on the object (a type for its static
+        /// ones); out and ref values come back in args.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(i => i.Name == name && i.GetParameters().Length == args.Length);
+                if (m != null) return m.Invoke(o is Type ? null : o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        /// <summary>Clicks a button of the window through its handler, as the button's Click does (or as the
+        /// window calls the handler itself, with no sender).</summary>
+        public static void Click(Form form, string button, bool byUser = true)
+        {
+            Call(form, button + "_Click", byUser ? Get(form, button) : null, EventArgs.Empty);
+        }
+
+        /// <summary>Runs the action while a timer answers each modal window it shows (by default: closes it), then
+        /// disposes them (Mono's finalizer would lay them out after their fonts are freed); returns their captions.</summary>
+        public static List<string> ClosingBoxes(Action action, Action<Form> answer = null)
+        {
+            var captions = new List<string>();
+            var boxes = new List<Form>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        captions.Add(f.Text);
+                        boxes.Add(f);
+                        (answer ?? (b => b.Close()))(f);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            boxes.ForEach(b => b.Dispose());
+            return captions;
         }
     }
 }

@@ -1,30 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using TORDERIO;
 using TORDERIO.Database;
 using Xunit;
+using static TORDERIO.Tests.TestProgram;
 
 namespace TORDERIO.Tests
 {
-    /// <summary>File > Export XML... and File > Import XML... (J26, J27).</summary>
+    /// <summary>File > Export XML... and File > Import XML...</summary>
     public class XmlExchangeTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
-
         /// <summary>Project "Line 1" > "Tower 5" > case "Ruling" with one of each library item.</summary>
         private static void MakeProject(double depth, double water)
         {
@@ -69,14 +57,14 @@ namespace TORDERIO.Tests
                         caseNode.Checked = true;
                         foreach (TreeNode node in exp.treeLibraries.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()))
                             node.Checked |= items.Contains(node.Text);
-                        Field<TextBox>(exp, "txtFilePath").Text = file;
+                        Get<TextBox>(exp, "txtFilePath").Text = file;
                         Call(exp, "GenerateDocument", MeasurementUnits.English);
                     }
                     catch (Exception e) { error = e; }
                     finally { exp.Close(); }
                 };
                 timer.Start();
-                Field<ToolStripMenuItem>(main, "exportXMLToolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>(main, "exportXMLToolStripMenuItem").PerformClick();
             }
             exp?.Dispose();
             if (error != null) throw new Exception("export failed", error);
@@ -133,7 +121,7 @@ namespace TORDERIO.Tests
 
         private static TreeNode Node(frmXMLImporter imp, string tree, int category, string text)
         {
-            return Field<TreeView>(imp, tree).Nodes[category].Nodes.Cast<TreeNode>().Single(n => n.Text == text);
+            return Get<TreeView>(imp, tree).Nodes[category].Nodes.Cast<TreeNode>().Single(n => n.Text == text);
         }
 
         [Fact]
@@ -196,13 +184,13 @@ namespace TORDERIO.Tests
 
             Import(main, file, imp =>
             {
-                TreeView current = Field<TreeView>(imp, "treeCurrent");
+                TreeView current = Get<TreeView>(imp, "treeCurrent");
                 current.SelectedNode = Node(imp, "treeCurrent", 1, "Shaft 3ft");
-                Field<ToolStripMenuItem>(imp, "excludeToolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>(imp, "excludeToolStripMenuItem").PerformClick();
                 current.SelectedNode = Node(imp, "treeCurrent", 2, "Clay site");
-                Field<ToolStripMenuItem>(imp, "keepToolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>(imp, "keepToolStripMenuItem").PerformClick();
 
-                TreeView import = Field<TreeView>(imp, "treeImport");
+                TreeView import = Get<TreeView>(imp, "treeImport");
                 import.SelectedNode = import.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
                 Assert.Equal("Ruling (2)", import.SelectedNode.Text);
                 Assert.Equal("The name is already in use", imp.IsRenameValid("Ruling", (ImportTreeNode)import.SelectedNode));
@@ -213,11 +201,11 @@ namespace TORDERIO.Tests
                     {
                         answer.Stop();
                         rename = Application.OpenForms.OfType<frmImportRename>().First();
-                        Field<TextBox>(rename, "txtName").Text = "Ruling B";
+                        Get<TextBox>(rename, "txtName").Text = "Ruling B";
                         Call(rename, "cmdOk_Click", rename, EventArgs.Empty);
                     };
                     answer.Start();
-                    Field<ToolStripMenuItem>(imp, "toolStripMenuItem1").PerformClick();
+                    Get<ToolStripMenuItem>(imp, "toolStripMenuItem1").PerformClick();
                 }
                 rename?.Dispose();
                 Assert.Equal("Ruling B", import.SelectedNode.Text);

@@ -3075,8 +3075,48 @@ namespace TORDERIO
 
 		internal static bool DeleteReport( ref CCase Case, CReport Report)
 		{
-			// This always returns false.
-			return false;
+			bool success = true;
+            OleDbTransaction transaction = null;
+			try
+			{
+                ValidateDatabaseLock();
+                transaction = BeginTransaction();
+				//
+				// Execute the Query
+				// DELETE FROM Reports WHERE ReportsID = reportsID;
+				//
+                OleDbCommand cmdData = new OleDbCommand(
+					"DELETE FROM Reports " +
+					"WHERE ReportsID = ?;", m_dbConnTORDERIO, transaction);
+                cmdData.Parameters.Add("@ReportsID", OleDbType.Integer).Value = Report.ReportsID;
+				cmdData.ExecuteNonQuery();
+                pendingDatabaseEntryChanges.Enqueue(Report);
+                //
+                // Execute the Query
+                // UPDATE Cases SET ReportsID = 0 WHERE ReportsID = Report.ReportsID;
+                //
+                cmdData = new OleDbCommand(
+                    "UPDATE Cases " +
+                    "SET ReportsID = 0 " +
+                    "WHERE ReportsID = ?;", m_dbConnTORDERIO, transaction);
+                cmdData.Parameters.Add("@ReportsID", OleDbType.Integer).Value = Report.ReportsID;
+                cmdData.ExecuteNonQuery();
+                Case.ReportsID = 0;
+                CSystemState.ReportCollection.Remove(Report.ReportsID);
+                CommitTransaction(cmdData.Transaction);
+                RaiseDatabaseChangedEvent();
+			}
+			catch(Exception e)
+			{
+				logger.Error(e);
+                if (transaction != null)
+                {
+                    RollbackTransaction(transaction);
+                }
+				success = false;
+				throw e;
+			}
+			return success;
 		}
 		//
 		// Function Delete Concrete

@@ -212,7 +212,7 @@ namespace TORDERIO.Tests
         }
 
         [Fact]
-        public void Deleting_output_data_removes_its_row_and_unlinks_the_case()
+        public void Deleting_output_data_or_a_report_removes_its_row_and_unlinks_the_case()
         {
             CCase c = NewCase(CToolControl.ToolName.MFAD);
             using (frmAnalysis form = Open(CToolControl.ToolName.MFAD))
@@ -227,6 +227,24 @@ namespace TORDERIO.Tests
             main.ReloadDataFromDatabase();
             Assert.False(CSystemState.OutputDataCollection.ContainsKey(id));
             Assert.Equal(0, CSystemState.CaseCollection[c.CaseID].OutputDataID);
+
+            // A report node is shown for a row of the Reports table, as older files hold.
+            var conn = TORDERIO.Database.DBHelper.GetConnection();
+            conn.Open();
+            TORDERIO.Database.DBHelper.ExecuteNonQuery(conn, "INSERT INTO Reports (Name, DateRun, Report) VALUES ('R', '2020-01-02 03:04:05', 'text');");
+            long reportId = TORDERIO.Database.DBHelper.GetIdentity(conn);
+            TORDERIO.Database.DBHelper.ExecuteNonQuery(conn, "UPDATE Cases SET ReportsID = ?;", new System.Collections.Generic.KeyValuePair<string, object>("@ReportsID", reportId));
+            conn.Close();
+            main.ReloadDataFromDatabase();
+            c = CSystemState.CaseCollection[c.CaseID];
+            Assert.Equal(reportId, c.ReportsID);
+            // frmMain.DeleteReport asks first, then does this.
+            Assert.True(CDatabase.DeleteReport(ref c, CSystemState.ReportCollection[reportId]));
+            Assert.Equal(0, c.ReportsID);
+
+            main.ReloadDataFromDatabase();
+            Assert.False(CSystemState.ReportCollection.ContainsKey(reportId));
+            Assert.Equal(0, CSystemState.CaseCollection[c.CaseID].ReportsID);
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using TORDERIO;
+using TORDERIO.Database;
 using Xunit;
 using static TORDERIO.Tests.TestProgram;
 
@@ -223,11 +225,11 @@ namespace TORDERIO.Tests
             Assert.Equal(0, CSystemState.CaseCollection[c.CaseID].OutputDataID);
 
             // A report node is shown for a row of the Reports table, as older files hold.
-            var conn = TORDERIO.Database.DBHelper.GetConnection();
+            var conn = DBHelper.GetConnection();
             conn.Open();
-            TORDERIO.Database.DBHelper.ExecuteNonQuery(conn, "INSERT INTO Reports (Name, DateRun, Report) VALUES ('R', '2020-01-02 03:04:05', 'text');");
-            long reportId = TORDERIO.Database.DBHelper.GetIdentity(conn);
-            TORDERIO.Database.DBHelper.ExecuteNonQuery(conn, "UPDATE Cases SET ReportsID = ?;", new System.Collections.Generic.KeyValuePair<string, object>("@ReportsID", reportId));
+            DBHelper.ExecuteNonQuery(conn, "INSERT INTO Reports (Name, DateRun, Report) VALUES ('R', '2020-01-02 03:04:05', 'text');");
+            long reportId = DBHelper.GetIdentity(conn);
+            DBHelper.ExecuteNonQuery(conn, "UPDATE Cases SET ReportsID = ?;", new KeyValuePair<string, object>("@ReportsID", reportId));
             conn.Close();
             main.ReloadDataFromDatabase();
             c = CSystemState.CaseCollection[c.CaseID];

@@ -174,7 +174,7 @@ namespace TORDERIO
             if (ExistsInDatabase)
                 result &= CDatabase.UpdateConcrete(this);
             else
-                result &= CDatabase.AddConcrete(this, true);
+                result &= CDatabase.AddConcrete(this, this != CSystemState.DefaultConcreteData);
 
             return result;
         }

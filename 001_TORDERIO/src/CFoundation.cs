@@ -145,7 +145,7 @@ namespace TORDERIO
         /// <summary>
         /// AboveGround is compared only for embedded foundation poles, since it is not shown or
         /// exported for the other type. El, TORDERIOCalculatesEl and ID are not compared at all. Because
-        /// NaN != NaN, two foundations that both have an unset dimension never compare equal.
+        /// the depth of embedment is compared with Equals, two unset (NaN) depths count as equal.
         /// </summary>
         public override bool Equals(CFADDataSection obj)
         {
@@ -156,7 +156,7 @@ namespace TORDERIO
                 toReturn &= FoundationName == other.FoundationName;
                 toReturn &= FoundationPoleType == other.FoundationPoleType;
                 toReturn &= DiameterOfShaft == other.DiameterOfShaft;
-                toReturn &= DepthOfEmbedment == other.DepthOfEmbedment;
+                toReturn &= DepthOfEmbedment.Equals(other.DepthOfEmbedment);
                 if (FoundationPoleType == PoleType.DrilledShaft)
                 {
                     toReturn &= AboveGround == other.AboveGround;

@@ -154,9 +154,7 @@ namespace TORDERIO
                 //the rest of the variables haven't been populated yet, so we need to take them from the algorithms
                 m_NominalVertical = axialAlgorithm.ResNominalVertical;
                 m_DesignlVertical = axialAlgorithm.ResDesignlVertical;
-                // m_Vu is set from the nominal vertical value, the same source as
-                // m_NominalVertical.
-                m_Vu = axialAlgorithm.ResNominalVertical;
+                m_Vu = axialAlgorithm.ResNominalShearLoad;
                 m_Mu_total = axialAlgorithm.ResNominalMoment;
             }
             else
@@ -165,7 +163,7 @@ namespace TORDERIO
                 //the rest of the variables haven't been populated yet, so we need to take them from the algorithms
                 m_NominalVertical = shearAlgorithm.ResNominalVertical;
                 m_DesignlVertical = shearAlgorithm.ResDesignlVertical;
-                m_Vu = shearAlgorithm.ResNominalVertical;
+                m_Vu = shearAlgorithm.ResNominalShearLoad;
                 m_Mu_total = shearAlgorithm.ResNominalMoment;
             }
         }

@@ -220,9 +220,7 @@ namespace TORDERIO
 
         public static string GetTempChartDirectory()
         {
-            // Path.GetTempPath ends with a separator, so the result holds a doubled backslash,
-            // which Windows accepts.
-            return GetTempDirectory() + "\\Plots\\";
+            return Path.Combine(GetTempDirectory(), "Plots");
         }
 
         public static double TryParseDouble(string value)

@@ -190,6 +190,10 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
             FinishedWithForm();
             this.DialogResult = DialogResult.Cancel;
         }
+        // A new or cloned record added inside the rolled-back transaction has no row, so it
+        // leaves the collection and the library tree.
+        if (m_Closing && m_GeotechnicalCopy.GeotechnicalID == 0 && m_Geotechnical.ExistsInDatabase && CSystemState.GeotechnicalCollection.Remove(CSystemState.NewestGeotechnicalID))
+            CLibraryExplorer.Init(TreeStateContainer.NewNodeHandlingMethod.Nothing);
     }
 
     //Clean up the form and hide

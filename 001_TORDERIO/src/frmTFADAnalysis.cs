@@ -446,9 +446,7 @@ namespace TORDERIO
         {
             CTFADAlgorithms TORDERIOAlgorithm = (CTFADAlgorithms)(this.TORDERIOAlgorithm);
 
-            // Detailed messages are rebuilt on every check. Summary messages are only appended
-            // here and never cleared in this method, so they build up unless the caller clears
-            // them first.
+            this.summaryMessages.Clear();
             this.detailedMessages.Clear();
 
             bool loadControllerFail = false;

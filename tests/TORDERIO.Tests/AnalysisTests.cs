@@ -114,6 +114,8 @@ namespace TORDERIO.Tests
                 Assert.True(Capacity(a) > capacity && a.LoadRatio < ratio);
                 capacity = Capacity(a);
                 nominalShear = a.ResNominalShearLoad;
+                if (tool == CToolControl.ToolName.TFAD) // one of the shear capacities shown, not a vertical one
+                    Assert.Contains(nominalShear, new[] { "tucAssoShearUpliftNominal", "tucAssoShearCompressionNominal", "tucMaxShearUpliftNominal", "tucMaxShearCompressionNominal" }.Select(n => ((TextBoxUnitConverter)Get(form, n)).ValueEnglish));
                 form.Close();
             }
 

@@ -182,6 +182,17 @@ namespace TORDERIO.Tests
             Assert.Equal(14, CSystemState.getFoundationByName("Shaft 3ft").DepthOfEmbedment);
             Assert.Same(CSystemState.getGeotechnicalByName("Clay site"), renamed.Geotechnical);
             Assert.Single(CSystemState.LoadCollection.Values, l => l.Name == "Storm");
+
+            // A foundation whose depth of embedment is unset (NaN), as the foundation window leaves it, matches itself too.
+            TestProgram.Start(CToolControl.ToolName.MFAD);
+            MakeProject(double.NaN, 6);
+            main.ReloadDataFromDatabase();
+            file = Export(main);
+            cases = CSystemState.CaseCollection.Count;
+            foundations = CSystemState.FoundationCollection.Count;
+            Import(main, file, imp => { });
+            Assert.Equal(cases, CSystemState.CaseCollection.Count);
+            Assert.Equal(foundations, CSystemState.FoundationCollection.Count);
         }
 
         [Fact]

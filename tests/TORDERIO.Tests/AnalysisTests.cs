@@ -111,7 +111,7 @@ namespace TORDERIO.Tests
                 capacity = Capacity(a);
                 nominalShear = a.ResNominalShearLoad;
                 if (tool == CToolControl.ToolName.TFAD) // one of the shear capacities shown, not a vertical one
-                    Assert.Contains(nominalShear, new[] { "tucAssoShearUpliftNominal", "tucAssoShearCompressionNominal", "tucMaxShearUpliftNominal", "tucMaxShearCompressionNominal" }.Select(n => ((TextBoxUnitConverter)Get(form, n)).ValueEnglish));
+                    Assert.Contains(nominalShear, new[] { "tucAssoShearUpliftNominal", "tucAssoShearCompressionNominal", "tucMaxShearUpliftNominal", "tucMaxShearCompressionNominal" }.Select(n => Get<TextBoxUnitConverter>(form, n).ValueEnglish));
                 form.Close();
             }
 

@@ -353,11 +353,15 @@ namespace TORDERIO
 			TokenizeAppend( sb, templateText.Substring( repeatEndPosition + END_REPEAT.Length ) );
 
 			// Navigates to a blank page and clears it before setting the new text, so the old
-			// document is dropped and DocumentCompleted fires again for the new spans.
-			Navigate( "about:blank" );
+			// document is dropped and DocumentCompleted fires again for the new spans. A browser
+			// without an engine (Mono) has no document, and Navigate can throw there.
+			if( Document != null )
+				Navigate( "about:blank" );
 			// ReSharper disable once AssignNullToNotNullAttribute
 			Document?.Write( string.Empty );
 			DocumentText = sb.ToString();
+			// Without a document OnPaint shows the messages as plain text.
+			Invalidate();
 
 			// Growing or shrinking the parent by this control's size keeps the rest of the form
 			// the same size when the panel hides or shows.
@@ -393,6 +397,17 @@ namespace TORDERIO
 					Visible = true;
 				}
 			}
+		}
+
+		/// <summary>
+		/// A browser without an engine (Mono) has no document and draws nothing, so the messages
+		/// are drawn as plain text, one per line in the order they render.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint( e );
+			if( Document == null )
+				TextRenderer.DrawText( e.Graphics, string.Join( Environment.NewLine, messages.OrderBy( m => m.Value.Group ).Select( m => m.Value.ToText() ) ), Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak );
 		}
 
 		public IEnumerator<KeyValuePair<string, ValidationMessage>> GetEnumerator()

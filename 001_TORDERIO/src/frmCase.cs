@@ -1281,6 +1281,8 @@ namespace TORDERIO
 			if( m_NewCase && m_Case.Parent != null )
 				m_Case.Parent = null;
 			FinishedWithForm();
+			// Closes the dialog as OK does; on Mono a modal dialog that is only hidden leaves its owner disabled.
+			DialogResult = DialogResult.Cancel;
 		}
 
         private void frmCase_Load(object sender, EventArgs e)
@@ -2144,7 +2146,6 @@ namespace TORDERIO
             // 
             // cmdCancel
             // 
-            this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cmdCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdCancel.Location = new System.Drawing.Point(877, 562);
             this.cmdCancel.Name = "cmdCancel";
@@ -4026,6 +4027,9 @@ namespace TORDERIO
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
+            // Set after CancelButton, which would make it Cancel: on Mono a button's DialogResult
+            // closes the dialog before cmdCancel_Click runs, which then ran a second time from FormClosing.
+            this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(988, 636);
             this.ControlBox = false;
             this.Controls.Add(this.grpUnits);

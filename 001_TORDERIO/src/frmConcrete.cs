@@ -303,9 +303,9 @@ namespace TORDERIO
                 c.BarMultiple = newMultiple;
             else
                 c.BarMultiple = 1;
-            // int.Parse throws FormatException on an empty or non-numeric anchor bolt count. This
+            // An empty or non-numeric anchor bolt count is stored as 0 rather than rejected. This
             // applies even when those controls are hidden.
-            c.NAnchorBolts = int.Parse(txtNumberAnchorBolt.Text);
+            c.NAnchorBolts = int.TryParse(txtNumberAnchorBolt.Text, out int nAnchorBolts) ? nAnchorBolts : 0;
             // UNKNOWN remains only when neither radio button is checked.
             // ValidateConcreteShearStress reports that case as a blocker.
             c.ShearStressMethod = CConcrete.ShearStress.UNKNOWN;
@@ -316,8 +316,9 @@ namespace TORDERIO
             // The ratio field holds two kinds of value. A negative number names a method: index 0
             // (0.5% minimum) stores -1 and index 1 (ACI column) stores -2. A non-negative number
             // is a custom ratio entered in percent and stored as a fraction, so "1.2" is stored as
-            // 0.012. double.Parse throws if the custom text is not a number.
-            c.MinLongitudinalSteelRatioMethod = cBoxMinimumReinforcementRatio.SelectedIndex != 2 ? (cBoxMinimumReinforcementRatio.SelectedIndex+1)*(-1) :double.Parse(txtMinimumLongitudinalReinforcement.Text)/100;
+            // 0.012. Custom text that is not a number is stored as NaN, and
+            // CheckCustomMinimumReinforcementRatio reports it.
+            c.MinLongitudinalSteelRatioMethod = cBoxMinimumReinforcementRatio.SelectedIndex != 2 ? (cBoxMinimumReinforcementRatio.SelectedIndex+1)*(-1) :CUtil.TryParseDouble(txtMinimumLongitudinalReinforcement.Text)/100;
 
 
         }

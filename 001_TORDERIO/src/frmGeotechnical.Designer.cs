@@ -228,7 +228,6 @@ partial class frmGeotechnical
         // cmdCancel
         // 
         this.cmdCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-        this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.cmdCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.cmdCancel.Location = new System.Drawing.Point(890, 324);
         this.cmdCancel.Name = "cmdCancel";
@@ -354,6 +353,9 @@ partial class frmGeotechnical
         this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.CancelButton = this.cmdCancel;
+        // Set after CancelButton, which would make it Cancel: on Mono a button's DialogResult closes
+        // the dialog before cmdCancel_Click runs, which then ran a second time from FormClosing.
+        this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.None;
         this.ClientSize = new System.Drawing.Size(979, 442);
         this.ControlBox = false;
         this.Controls.Add(this.pnlMain);

@@ -124,7 +124,6 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
         else
         {
             // Nothing changed, so the transaction is rolled back, but the caller still gets OK.
-            this.DialogResult = DialogResult.Cancel;
             CDatabase.RollbackTransaction(m_dbTransaction);
             FinishedWithForm();
             this.DialogResult = DialogResult.OK;
@@ -134,8 +133,6 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
     //Cancel Button Click
     private void cmdCancel_Click(Object sender, EventArgs e)
     {
-        this.DialogResult = DialogResult.Cancel;
-
         if (m_NewGeotechnical && m_Geotechnical.DirtyFlag)
         {
             if (MessageBox.Show(CSystemState.getLastOpenTopMostForm(),

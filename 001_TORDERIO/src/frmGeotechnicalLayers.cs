@@ -224,8 +224,8 @@ namespace TORDERIO{
 
     private void cmdOk_Click(object sender, System.EventArgs e){
 
-      DialogResult = DialogResult.OK;
-
+      // DialogResult is set only once the data is valid: Mono closes a modal dialog as soon as it
+      // is set, so a wrong value would close the dialog and drop the layer.
       if (m_Layer.DirtyFlag == true){      //If any of the data is dirty (i.e. the user has edited anything
 
         //validate that the data is valid in the window.
@@ -245,6 +245,7 @@ namespace TORDERIO{
             RaiseUpdateGeotechnicalLayerEvent(m_dbTransaction);
           }
 
+          DialogResult = DialogResult.OK;
           FinishedWithForm();
           m_FormInvalid = false;
 
@@ -254,6 +255,7 @@ namespace TORDERIO{
         }
       }
       else{
+        DialogResult = DialogResult.OK;
         FinishedWithForm();
       }
     }
@@ -673,7 +675,6 @@ namespace TORDERIO{
       // 
       // cmdOk
       // 
-      this.cmdOk.DialogResult = System.Windows.Forms.DialogResult.Cancel;
       this.cmdOk.Location = new System.Drawing.Point(800, 139);
       this.cmdOk.Name = "cmdOk";
       this.cmdOk.Size = new System.Drawing.Size(75, 23);

@@ -159,7 +159,6 @@ namespace TORDERIO
             // 
             // cmdCancel
             // 
-            this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cmdCancel.Location = new System.Drawing.Point(880, 20);
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(75, 25);
@@ -190,6 +189,9 @@ namespace TORDERIO
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
+            // Set after CancelButton, which would make it Cancel: on Mono a button's DialogResult
+            // closes the dialog before cmdCancel_Click runs, which then ran a second time from FormClosing.
+            this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(979, 442);
             this.ControlBox = false;
             this.Controls.Add(this.pnlMain);

@@ -161,8 +161,6 @@ namespace TORDERIO
 
         private void cmdCancel_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
-
             string message = null;
             if (m_NewLoad && m_Load.DirtyFlag)
                 message = "This new load and all its load cases will be lost.\n";

@@ -212,10 +212,8 @@ namespace TORDERIO
 			//only do anything if the layer has been changed
 			if (m_Layer.DirtyFlag)
 			{
-				// DialogResult is set before validating. When validation fails, m_FormInvalid is
-				// set before this handler returns, so FormClosing cancels the close that
-				// DialogResult starts.
-				DialogResult = DialogResult.OK;
+				// DialogResult is set only once the data is valid: Mono closes a modal dialog as
+				// soon as it is set, so a wrong value would close the dialog and drop the input.
 				// LoadNumber is 1-based, so the layer is stored at index LoadNumber - 1. A new
 				// layer takes LayerIndex + 1 from LoadData.
 				if (ValidateData())
@@ -238,6 +236,7 @@ namespace TORDERIO
 						//parent form, so the main display gets updated
 						m_LoadWindow.RaiseUpdateLoadLayerEvent(m_Layer);
 					}
+					DialogResult = DialogResult.OK;
 					FinishedWithForm();
 				}
 				else

@@ -19,16 +19,19 @@ namespace TORDERIO
 		{
 			InitializeComponent();
 
-            // Both controls share one table cell, and only the active tool's control is shown.
-            // Only its validators are registered, so the hidden control never reports errors.
+            // Only the active tool's control keeps the table cell and is shown (Mono lays out a
+            // hidden control too). Only its validators are registered, so the hidden control never
+            // reports errors.
             if (CToolControl.ActiveTool == CToolControl.ToolName.HFAD)
             {
+                tableLayoutPanel1.Controls.Remove(tfadLoadControl);
                 tfadLoadControl.Visible = false;
                 hfadLoadControl.Visible = true;
                 this.validationList.AddRange(hfadLoadControl.ValidationMethods);
             }
             else if (CToolControl.ActiveTool == CToolControl.ToolName.TFAD)
             {
+                tableLayoutPanel1.Controls.Remove(hfadLoadControl);
                 hfadLoadControl.Visible = false;
                 tfadLoadControl.Visible = true;
                 this.validationList.AddRange(tfadLoadControl.ValidationMethods);

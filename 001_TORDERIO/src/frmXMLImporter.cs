@@ -1476,6 +1476,8 @@ namespace TORDERIO
             {
                 RenameNode(selectedNode, rename.Value);
             }
+            // Disposed here: Mono's finalizer would lay the undisposed window out again and end the program.
+            rename.Dispose();
         }
 
         /// <summary>

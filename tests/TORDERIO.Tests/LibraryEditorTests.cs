@@ -116,8 +116,41 @@ namespace TORDERIO.Tests
                 new object[] { g.Name, g.DepthToWater, g.NominalProperties, Math.Round(g.Layers[0].DepthToBottomOfLayer, 6), g.Layers[0].LayerType, Math.Round(g.Layers[1].DepthToBottomOfLayer, 3) });
             dlg.LoadData(g);
             Assert.Equal(2, F<DataGridView>(dlg, "gridGeotechnical").Rows.Count);
+            // A depth that is no number, OK clicked in the shown layer editor: it stays open with its message.
+            using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
+            using (Timer click = new Timer { Interval = 50 })
+            {
+                Call(lay, "LoadData", g, 2, true, F<object>(dlg, "m_dbTransaction"));
+                Type(lay, "tucDepth", "4a");
+                bool open = false;
+                int ticks = 0;
+                click.Tick += delegate
+                {
+                    if (ticks++ == 0) { F<Button>(lay, "cmdOk").PerformClick(); return; }
+                    click.Stop();
+                    open = lay.Visible;
+                    F<Button>(lay, "cmdCancel").PerformClick();
+                };
+                click.Start();
+                lay.ShowDialog();
+                Assert.True(open);
+                Assert.Contains("Depth to bottom is not a valid number", Messages(lay));
+            }
             Assert.True(AddLayer(dlg, g, 2, LayerTypes.Rock, "9", "22", "1000", "0", "100", "150"));
-            Call(dlg, "cmdCancel_Click", dlg, EventArgs.Empty);
+            // Cancel clicked in the shown editor rolls back once.
+            Exception error = null;
+            using (Timer click = new Timer { Interval = 50 })
+            {
+                click.Tick += delegate
+                {
+                    click.Stop();
+                    try { F<Button>(dlg, "cmdCancel").PerformClick(); }
+                    catch (Exception e) { error = e; dlg.Hide(); }
+                };
+                click.Start();
+                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
+            }
+            Assert.Null(error);
 
             Reopen(path);
             Assert.Null(CSystemState.GeotechnicalCollection.Values.Single().Layers[2]);

@@ -143,6 +143,28 @@ namespace TORDERIO.Tests
             ((TextBox)Get(dlg, "txtLoadName")).Text = "Line D";
             EditCase(dlg, 0, true, "Wind", 10, 200, 40);
 
+            // A shear that is no number, OK clicked in the shown case dialog: it stays open with its message.
+            using (frmLoadLayer layer = new frmLoadLayer(dlg))
+            using (Timer click = new Timer { Interval = 50 })
+            {
+                Call(layer, "LoadData", dlg.GetData(), 1, true, Get(dlg, "m_dbTransaction"));
+                ((TextBox)Get(layer, "txtMName")).Text = "Ice";
+                ((TextBoxUnitConverter)Get(layer, "tucMShear")).Text = "abc";
+                bool open = false;
+                int ticks = 0;
+                click.Tick += delegate
+                {
+                    if (ticks++ == 0) { ((Button)Get(layer, "cmdOk")).PerformClick(); return; }
+                    click.Stop();
+                    open = layer.Visible;
+                    ((Button)Get(layer, "cmdCancel")).PerformClick();
+                };
+                click.Start();
+                layer.ShowDialog(dlg);
+                Assert.True(open);
+                Assert.Contains("Shear Load is not a valid number", ((ValidationMessageList)Get(layer, "validationDisplay")).Select(m => m.Value.ToText()));
+            }
+
             // What cmdCancel_Click does once its question is answered Yes.
             dlg.FinishedWithForm();
             Assert.Empty(CSystemState.LoadCollection);
@@ -180,8 +202,24 @@ namespace TORDERIO.Tests
             AssertCase(load[2], "Wind2", 18, hfad ? 350 : 0, 25);
             AssertCase(load[3], "Ice2", 22, hfad ? 420 : 0, 45);
 
-            // Clone: saved as a new load with its own copy of the cases.
+            // Cancel on the unchanged load, clicked in the shown editor: one rollback.
             dlg = (frmTLoad)CSystemState.MainForm.dlgLoad;
+            dlg.LoadData(load, false);
+            Exception error = null;
+            using (Timer click = new Timer { Interval = 50 })
+            {
+                click.Tick += delegate
+                {
+                    click.Stop();
+                    try { ((Button)Get(dlg, "cmdCancel")).PerformClick(); }
+                    catch (Exception e) { error = e; dlg.Hide(); }
+                };
+                click.Start();
+                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
+            }
+            Assert.Null(error);
+
+            // Clone: saved as a new load with its own copy of the cases.
             Open(dlg, load, true);
             Ok(dlg);
             CLoad copy = Reopen(tool, path, "Copy of Line B");

@@ -219,7 +219,7 @@ namespace TORDERIO.Tests
                     answer.Start();
                     Field<ToolStripMenuItem>(imp, "toolStripMenuItem1").PerformClick();
                 }
-                rename?.Dispose();
+                Assert.True(rename.IsDisposed);
                 Assert.Equal("Ruling B", import.SelectedNode.Text);
             });
 

@@ -354,6 +354,9 @@ partial class frmGeotechnical
         this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.CancelButton = this.cmdCancel;
+        // Set after CancelButton, which would make it Cancel: on Mono a button's DialogResult closes
+        // the dialog before cmdCancel_Click runs, which then ran a second time from FormClosing.
+        this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.None;
         this.ClientSize = new System.Drawing.Size(979, 442);
         this.ControlBox = false;
         this.Controls.Add(this.pnlMain);

@@ -218,7 +218,7 @@ namespace TORDERIO.Tests
                     answer.Start();
                     Get<ToolStripMenuItem>(imp, "toolStripMenuItem1").PerformClick();
                 }
-                rename?.Dispose();
+                Assert.True(rename.IsDisposed);
                 Assert.Equal("Ruling B", import.SelectedNode.Text);
             });
 

@@ -221,6 +221,9 @@ namespace TORDERIO
 			//
 			InitializeComponent();
 			this.Icon = TORDERIO.Properties.Resources.TORDERIO_Icon;
+			// Under Mono a button's DialogResult closes the form before its Click handler runs, so
+			// cmdCancel_Click sets DialogResult itself, as cmdOk_Click does.
+			cmdCancel.DialogResult = DialogResult.None;
 		}
 
         /// <summary>
@@ -1281,6 +1284,7 @@ namespace TORDERIO
 			if( m_NewCase && m_Case.Parent != null )
 				m_Case.Parent = null;
 			FinishedWithForm();
+			DialogResult = DialogResult.Cancel;
 		}
 
         private void frmCase_Load(object sender, EventArgs e)
@@ -1438,6 +1442,9 @@ namespace TORDERIO
 
 		private void cmdLoadFoundation_Click(object sender, EventArgs e)
 		{
+			// As for New, a new case is saved first, so the pick is written to its own row.
+			if( !CheckNewCase() )
+				return;
             frmSelectFoundation frmSelectFoundation = new frmSelectFoundation();
             // The library list is filtered by the pole type selected on this form.
             if (rdoDirectEmbedded.Checked)
@@ -1499,6 +1506,8 @@ namespace TORDERIO
 
 		private void cmdLoadGeotechnical_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
 			frmSelectGeotechnical frmSelectGeotechnical = new frmSelectGeotechnical();
 			frmSelectGeotechnical.SelectedGeotechnical = m_Geotechnical;
 			if( frmSelectGeotechnical.ShowDialog() == DialogResult.OK )
@@ -1514,6 +1523,8 @@ namespace TORDERIO
 
 		private void cmdLoadLoad_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
             frmSelectLoad lds = new frmSelectLoad();
 			lds.SelectedLoad = m_Load;
 			if( lds.ShowDialog() == DialogResult.OK )
@@ -1529,6 +1540,8 @@ namespace TORDERIO
 
 		private void cmdLoadPerformance_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
 			frmSelectPerformance frmSelectPerformance = new frmSelectPerformance();
 			frmSelectPerformance.SelectedPerformance = m_Performance;
 			if( frmSelectPerformance.ShowDialog() == DialogResult.OK )
@@ -1850,6 +1863,8 @@ namespace TORDERIO
 
         private void cmdLoadBackfill_Click(object sender, EventArgs e)
         {
+            if (!CheckNewCase())
+                return;
             frmSelectBackfill frmSelectBackfill = new frmSelectBackfill();
             frmSelectBackfill.SelectedBackfill = m_Backfill;
             if (frmSelectBackfill.ShowDialog() == DialogResult.OK)
@@ -1877,6 +1892,7 @@ namespace TORDERIO
                     UpdateConcreteControls(m_Concrete.ConcreteID);
                     m_Case.Concrete = m_Concrete;
                     RaiseUpdateCaseEvent();
+                    cmdOpenConcrete.Enabled = true;
                 }
             }
         }
@@ -1894,6 +1910,8 @@ namespace TORDERIO
 
         private void cmdLoadConcrete_Click(object sender, EventArgs e)
         {
+            if (!CheckNewCase())
+                return;
             frmSelectConcrete frmSelectBackfill = new frmSelectConcrete();
             frmSelectBackfill.SelectedConcrete = m_Concrete;
             if (frmSelectBackfill.ShowDialog() == DialogResult.OK)

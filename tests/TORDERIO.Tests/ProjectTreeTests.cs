@@ -209,6 +209,52 @@ namespace TORDERIO.Tests
             Assert.Equal(PoleType.DrilledShaft, clone.DirectEmbedded);
             Assert.Equal(0, CSystemState.getCaseByName("Case E").FoundationID);
             Assert.Equal(2, main.treeProjects.Nodes[0].Nodes[0].Nodes[0].Nodes.Count);
+
+            // Cancel closes the case form and gives the window behind it back, unedited and edited
+            // (should a save prompt come, a second timer answers No).
+            foreach (string description in new[] { null, "Edited" })
+            {
+                main.dlgCase.LoadData(CSystemState.getCaseByName("Case E"));
+                using (Form behind = new Form())
+                using (Timer click = new Timer { Interval = 200 })
+                using (Timer answer = new Timer { Interval = 500 })
+                {
+                    click.Tick += (s, e) =>
+                    {
+                        click.Stop();
+                        if (description != null) Ctl<TextBox>(main.dlgCase, "txtCaseDescription").Text = description;
+                        Ctl<Button>(main.dlgCase, "cmdCancel").PerformClick();
+                    };
+                    answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != main.dlgCase).ToList()) f.DialogResult = DialogResult.No; };
+                    behind.Show();
+                    click.Start();
+                    answer.Start();
+                    Assert.Equal(DialogResult.Cancel, main.dlgCase.ShowDialog(behind));
+                    Assert.True(behind.Enabled);
+                }
+            }
+            Assert.Equal("Tangent", CSystemState.getCaseByName("Case E").Description);
+
+            // Get From Library on a new case saves the case first, so the pick lands in its row and
+            // not in the default case's, whose copy every new case starts from.
+            CConcrete mix = new CConcrete(false) { Name = "Mix" };
+            CDatabase.AddConcrete(mix, true);
+            CStructureNode structureNode = (CStructureNode)main.treeProjects.Nodes[0].Nodes[0].Nodes[0];
+            Select(main, structureNode);
+            main.dlgCase.LoadData(structureNode.Structure);
+            main.dlgCase.ParentStructure = structureNode.Structure;
+            Ctl<TextBox>(main.dlgCase, "txtCaseName").Text = "Case G";
+            Ctl<TextBox>(main.dlgCase, "txtCaseDescription").Text = "New";
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (frmSelectConcrete f in Application.OpenForms.OfType<frmSelectConcrete>().ToList()) { Ctl<ListBox>(f, "lstItems").SelectedItem = mix; Call(f, "cmdOk_Click", f, EventArgs.Empty); } };
+                timer.Start();
+                Call(main.dlgCase, "cmdLoadConcrete_Click", null, EventArgs.Empty);
+            }
+            Ok(main.dlgCase);
+            TestProgram.Start(CToolControl.ToolName.MFAD, path);
+            Assert.Equal(mix.ConcreteID, CSystemState.getCaseByName("Case G").ConcreteID);
+            Assert.Equal(0, CSystemState.DefaultCaseData.ConcreteID);
         }
 
         [Fact]

@@ -1006,7 +1006,7 @@ namespace TORDERIO
                 // displayed in percent, e.g. 0.005 → "0.5".
                 if(cBoxMinimumReinforcementRatio.SelectedIndex == 2) // 2 is the custom selection
                     txtMinimumLongitudinalReinforcement.Text = (Concrete.MinLongitudinalSteelRatioMethod * 100).ToString();
-                cmdOpenBackfill.Enabled = true;
+                cmdOpenConcrete.Enabled = true;
                 tucAnchorBoltCircleDiameter.ValueEnglish = Concrete.AnchorBoltCircleDiameter;
                 cboNAnchorBolts.Text = Concrete.NAnchorBolts.ToString();
                 // Anchor-bolt count and circle diameter apply only to full-length anchor bars.
@@ -1032,7 +1032,7 @@ namespace TORDERIO
                 cBoxMinimumReinforcementRatio.SelectedIndex = 0;
                 cBoxMinimumReinforcementRatio.SelectedItem = cBoxMinimumReinforcementRatio.Items[0];
                 
-                cmdOpenBackfill.Enabled = true;
+                cmdOpenConcrete.Enabled = false;
             }
         }
 
@@ -1440,6 +1440,9 @@ namespace TORDERIO
 
 		private void cmdLoadFoundation_Click(object sender, EventArgs e)
 		{
+			// As for New, a new case is saved first, so the pick is written to its own row.
+			if( !CheckNewCase() )
+				return;
             frmSelectFoundation frmSelectFoundation = new frmSelectFoundation();
             // The library list is filtered by the pole type selected on this form.
             if (rdoDirectEmbedded.Checked)
@@ -1501,6 +1504,8 @@ namespace TORDERIO
 
 		private void cmdLoadGeotechnical_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
 			frmSelectGeotechnical frmSelectGeotechnical = new frmSelectGeotechnical();
 			frmSelectGeotechnical.SelectedGeotechnical = m_Geotechnical;
 			if( frmSelectGeotechnical.ShowDialog() == DialogResult.OK )
@@ -1516,6 +1521,8 @@ namespace TORDERIO
 
 		private void cmdLoadLoad_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
             frmSelectLoad lds = new frmSelectLoad();
 			lds.SelectedLoad = m_Load;
 			if( lds.ShowDialog() == DialogResult.OK )
@@ -1531,6 +1538,8 @@ namespace TORDERIO
 
 		private void cmdLoadPerformance_Click(object sender, EventArgs e)
 		{
+			if( !CheckNewCase() )
+				return;
 			frmSelectPerformance frmSelectPerformance = new frmSelectPerformance();
 			frmSelectPerformance.SelectedPerformance = m_Performance;
 			if( frmSelectPerformance.ShowDialog() == DialogResult.OK )
@@ -1852,6 +1861,8 @@ namespace TORDERIO
 
         private void cmdLoadBackfill_Click(object sender, EventArgs e)
         {
+            if (!CheckNewCase())
+                return;
             frmSelectBackfill frmSelectBackfill = new frmSelectBackfill();
             frmSelectBackfill.SelectedBackfill = m_Backfill;
             if (frmSelectBackfill.ShowDialog() == DialogResult.OK)
@@ -1896,6 +1907,8 @@ namespace TORDERIO
 
         private void cmdLoadConcrete_Click(object sender, EventArgs e)
         {
+            if (!CheckNewCase())
+                return;
             frmSelectConcrete frmSelectBackfill = new frmSelectConcrete();
             frmSelectBackfill.SelectedConcrete = m_Concrete;
             if (frmSelectBackfill.ShowDialog() == DialogResult.OK)
@@ -2146,6 +2159,7 @@ namespace TORDERIO
             // 
             // cmdCancel
             // 
+            this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cmdCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdCancel.Location = new System.Drawing.Point(877, 562);
             this.cmdCancel.Name = "cmdCancel";
@@ -4028,7 +4042,7 @@ namespace TORDERIO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
             // Set after CancelButton, which would make it Cancel: on Mono a button's DialogResult
-            // closes the dialog before cmdCancel_Click runs, which then ran a second time from FormClosing.
+            // raises FormClosing before cmdCancel_Click runs; cmdCancel_Click sets DialogResult itself.
             this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(988, 636);
             this.ControlBox = false;

@@ -114,22 +114,10 @@ namespace TORDERIO.Tests
             Assert.Equal(2, Get<DataGridView>(dlg, "gridGeotechnical").Rows.Count);
             // A depth that is no number, OK clicked in the shown layer editor: it stays open with its message.
             using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
-            using (Timer click = new Timer { Interval = 50 })
             {
                 Call(lay, "LoadData", g, 2, true, Get<object>(dlg, "m_dbTransaction"));
                 Type(lay, "tucDepth", "4a");
-                bool open = false;
-                int ticks = 0;
-                click.Tick += delegate
-                {
-                    if (ticks++ == 0) { Get<Button>(lay, "cmdOk").PerformClick(); return; }
-                    click.Stop();
-                    open = lay.Visible;
-                    Get<Button>(lay, "cmdCancel").PerformClick();
-                };
-                click.Start();
-                lay.ShowDialog();
-                Assert.True(open);
+                Assert.True(OkKeepsOpen(() => lay.ShowDialog()));
                 Assert.Contains("Depth to bottom is not a valid number", Messages(lay));
             }
             Assert.True(AddLayer(dlg, g, 2, LayerTypes.Rock, "9", "22", "1000", "0", "100", "150"));

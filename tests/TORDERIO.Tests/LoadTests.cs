@@ -116,23 +116,11 @@ namespace TORDERIO.Tests
 
             // A shear that is no number, OK clicked in the shown case dialog: it stays open with its message.
             using (frmLoadLayer layer = new frmLoadLayer(dlg))
-            using (Timer click = new Timer { Interval = 50 })
             {
                 Call(layer, "LoadData", dlg.GetData(), 1, true, Get(dlg, "m_dbTransaction"));
                 Get<TextBox>(layer, "txtMName").Text = "Ice";
                 Get<TextBoxUnitConverter>(layer, "tucMShear").Text = "abc";
-                bool open = false;
-                int ticks = 0;
-                click.Tick += delegate
-                {
-                    if (ticks++ == 0) { Get<Button>(layer, "cmdOk").PerformClick(); return; }
-                    click.Stop();
-                    open = layer.Visible;
-                    Get<Button>(layer, "cmdCancel").PerformClick();
-                };
-                click.Start();
-                layer.ShowDialog(dlg);
-                Assert.True(open);
+                Assert.True(OkKeepsOpen(() => layer.ShowDialog(dlg)));
                 Assert.Contains("Shear Load is not a valid number", Get<ValidationMessageList>(layer, "validationDisplay").Select(m => m.Value.ToText()));
             }
 

@@ -54,32 +54,32 @@ namespace TORDERIO.Tests
             return main;
         }
 
-        /// <summary>A field or property of the object (a type for its static ones), declared on its type or a base type.</summary>
-        public static object Get(object o, string name)
+        /// <summary>The field or property of that name declared on the object's type (on a type itself, for its
+        /// static ones) or a base type.</summary>
+        private static MemberInfo Member(object o, string name)
         {
             for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o is Type ? null : o);
-                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
-                if (p != null) return p.GetValue(o is Type ? null : o);
+                MemberInfo m = (MemberInfo)t.GetField(name, All | BindingFlags.DeclaredOnly) ?? t.GetProperty(name, All | BindingFlags.DeclaredOnly);
+                if (m != null) return m;
             }
             throw new MissingMemberException(name);
         }
 
+        public static object Get(object o, string name)
+        {
+            MemberInfo m = Member(o, name);
+            object target = o is Type ? null : o;
+            return m is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)m).GetValue(target);
+        }
+
         public static T Get<T>(object o, string name) => (T)Get(o, name);
 
-        /// <summary>Sets a field or property of the object (a type for its static ones).</summary>
         public static void Set(object o, string name, object value)
         {
-            for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) { f.SetValue(o is Type ? null : o, value); return; }
-                PropertyInfo p = t.GetProperty(name, All | BindingFlags.DeclaredOnly);
-                if (p != null) { p.SetValue(o is Type ? null : o, value); return; }
-            }
-            throw new MissingMemberException(name);
+            MemberInfo m = Member(o, name);
+            object target = o is Type ? null : o;
+            if (m is FieldInfo f) f.SetValue(target, value); else ((PropertyInfo)m).SetValue(target, value);
         }
 
         /// <summary>Calls the method of that name and number of arguments on the object (a type for its static
@@ -123,6 +123,15 @@ namespace TORDERIO.Tests
             }
             boxes.ForEach(b => b.Dispose());
             return captions;
+        }
+
+        /// <summary>Shows a dialog by the given call and presses its Ok, then its Cancel; true when Ok left it open
+        /// for the Cancel.</summary>
+        public static bool OkKeepsOpen(Action show)
+        {
+            int clicks = 0;
+            ClosingBoxes(show, box => Get<Button>(box, clicks++ == 0 ? "cmdOk" : "cmdCancel").PerformClick());
+            return clicks == 2;
         }
     }
 }

@@ -410,6 +410,18 @@ namespace TORDERIO
 				TextRenderer.DrawText( e.Graphics, string.Join( Environment.NewLine, messages.OrderBy( m => m.Value.Group ).Select( m => m.Value.ToText() ) ), Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak );
 		}
 
+		/// <summary>
+		/// A browser without an engine (Mono) can't reload, and a modal dialog refreshes every
+		/// disabled window, so without a document the control only repaints its text.
+		/// </summary>
+		public override void Refresh()
+		{
+			if( Document == null )
+				Invalidate();
+			else
+				base.Refresh();
+		}
+
 		public IEnumerator<KeyValuePair<string, ValidationMessage>> GetEnumerator()
 		{
 			return messages.GetEnumerator();

@@ -2629,7 +2629,7 @@ namespace TORDERIO
                     imageMoment.FileName = Path.Combine(CUtil.GetTempChartDirectory(), CUtil.GetImageName("MomentChart") + ".jpg");
                     imagePressure.FileName = Path.Combine(CUtil.GetTempChartDirectory(), CUtil.GetImageName("PressureChart") + ".jpg");
                     imageDisplacement.FileName = Path.Combine(CUtil.GetTempChartDirectory(), CUtil.GetImageName("PerformanceChart") + ".jpg");
-                    // Each save embeds the picture itself, whatever the SaveMode.
+                    // FilenameOnly saves the image as a file reference rather than embedding it.
                     imageDeflection.SaveMode = TXTextControl.ImageSaveMode.FilenameOnly;
                     imageShear.SaveMode = TXTextControl.ImageSaveMode.FilenameOnly;
                     imageMoment.SaveMode = TXTextControl.ImageSaveMode.FilenameOnly;

@@ -1,7 +1,7 @@
 // Stand-in for the word-processing control's HTML filter (namespace TXTextControl). Reading takes paragraphs
 // (p, div, h1-h6, br), bold (b, strong, th, headings, font-weight:bold), sizes (headings, font-size in pt) and
 // tables (tr, td, th) from the markup frmReport appends. Writing gives one HTML page: paragraphs with formatted
-// spans, ruled tables, pictures carried in the page as data URIs, page breaks as CSS breaks.
+// spans, ruled tables, pictures linked by file name (saved with FilenameOnly), page breaks as CSS breaks.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -113,7 +113,7 @@ namespace TXTextControl
             {
                 if (run.Image != null)
                 {
-                    string source = "data:image;base64," + Convert.ToBase64String(run.Image.Data);
+                    string source = run.Image.FileName != null ? new Uri(run.Image.FileName).AbsoluteUri : "data:image;base64," + Convert.ToBase64String(run.Image.Data);
                     sb.AppendFormat(CultureInfo.InvariantCulture, "<img src=\"{0}\" style=\"width:{1:0}pt;height:{2:0}pt\" />", source, run.Image.Width, run.Image.Height);
                     continue;
                 }

@@ -136,6 +136,11 @@ namespace TORDERIO.Tests
                     Call(analysis, "cmdRun_Click", null, EventArgs.Empty);
                     Assert.NotEqual(plotted, CUtil.GetLastImageGuid());
                     Assert.True(File.Exists(Path.Combine(CUtil.GetTempChartDirectory(), CUtil.GetImageName("PerformanceChart") + ".jpg")));
+
+                    // Generate Plot after a load-case window was finalized (frmLoad leaves it to the collector): Mono's
+                    // browser engine is then shut down for this window's message view, which the dialog disables.
+                    new frmLoadLayer((frmLoad)CSystemState.MainForm.dlgLoad).Dispose();
+                    Assert.Equal(new[] { "Plots" }, ClosingBoxes(() => Click(analysis, "cmdPlot")));
                 }
             }
             finally

@@ -122,19 +122,7 @@ namespace TORDERIO.Tests
             }
             Assert.True(AddLayer(dlg, g, 2, LayerTypes.Rock, "9", "22", "1000", "0", "100", "150"));
             // Cancel clicked in the shown editor rolls back once.
-            Exception error = null;
-            using (Timer click = new Timer { Interval = 50 })
-            {
-                click.Tick += delegate
-                {
-                    click.Stop();
-                    try { Get<Button>(dlg, "cmdCancel").PerformClick(); }
-                    catch (Exception e) { error = e; dlg.Hide(); }
-                };
-                click.Start();
-                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
-            }
-            Assert.Null(error);
+            CancelShown(dlg);
 
             Reopen(path);
             Assert.Null(CSystemState.GeotechnicalCollection.Values.Single().Layers[2]);

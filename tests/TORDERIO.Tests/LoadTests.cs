@@ -164,19 +164,7 @@ namespace TORDERIO.Tests
             // Cancel on the unchanged load, clicked in the shown editor: one rollback.
             dlg = (frmTLoad)CSystemState.MainForm.dlgLoad;
             dlg.LoadData(load, false);
-            Exception error = null;
-            using (Timer click = new Timer { Interval = 50 })
-            {
-                click.Tick += delegate
-                {
-                    click.Stop();
-                    try { Get<Button>(dlg, "cmdCancel").PerformClick(); }
-                    catch (Exception e) { error = e; dlg.Hide(); }
-                };
-                click.Start();
-                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
-            }
-            Assert.Null(error);
+            CancelShown(dlg);
 
             // Clone: saved as a new load with its own copy of the cases.
             Open(dlg, load, true);

@@ -125,6 +125,25 @@ namespace TORDERIO.Tests
             return captions;
         }
 
+        /// <summary>Shows the window modally and clicks its Cancel once it is up: it closes with Cancel, and the
+        /// click throws nothing.</summary>
+        public static void CancelShown(Form dlg)
+        {
+            Exception error = null;
+            using (Timer click = new Timer { Interval = 50 })
+            {
+                click.Tick += delegate
+                {
+                    click.Stop();
+                    try { Get<Button>(dlg, "cmdCancel").PerformClick(); }
+                    catch (Exception e) { error = e; dlg.Hide(); }
+                };
+                click.Start();
+                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
+            }
+            Assert.Null(error);
+        }
+
         /// <summary>Shows a dialog by the given call and presses its Ok, then its Cancel; true when Ok left it open
         /// for the Cancel.</summary>
         public static bool OkKeepsOpen(Action show)

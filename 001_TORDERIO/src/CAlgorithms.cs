@@ -860,7 +860,7 @@ namespace TORDERIO
             p_kr = sudsigma * m_ea * ( m_B + 2.0 * m_ta ) * ( m_B + 2.0 * m_ta ) / ( m + t - 1.0 );
             // This compares the layer index with the soil layer count, not with the layer
             // material, so it depends on soil layers coming first in the list.
-            if ( p_lay <= m_nlaysoil )
+            if ( p_lay < m_nlaysoil )
             {
                 if ( p_kh * p > p_pu )
                 {
@@ -2584,8 +2584,9 @@ namespace TORDERIO
         }
 
         /// <summary>
-        /// The enum is encoded in one number. The unknown, 0.5% and ACI methods are returned as the
-        /// negated enum code, and the customized method returns its ratio. The setter reads a
+        /// The enum is encoded in one number. The 0.5% and ACI methods are returned as the negated
+        /// enum code, the unknown method as the 0.5% code, and the customized method returns its
+        /// ratio. The setter reads a
         /// negative 1 as the 0.5% method and any other negative as ACI. Zero or above is stored as
         /// a customized ratio.
         /// </summary>
@@ -2597,7 +2598,7 @@ namespace TORDERIO
 
                 if (method < 3)
                 {
-                    method = -method;
+                    method = method == 0 ? -1 : -method;
                 }
                 else
                 {

@@ -120,6 +120,11 @@ namespace TORDERIO
             }
             cCase.Description = Description;
             cCase.DirectEmbedded = DirectEmbedded;
+            cCase.SideShearSpring = SideShearSpring;
+            cCase.BaseShearSpring = BaseShearSpring;
+            cCase.BaseMomentSpring = BaseMomentSpring;
+            cCase.LastDepthOfEmbedment = LastDepthOfEmbedment;
+            cCase.LockLibraries = LockLibraries;
             // A deep clone copies each library as it is currently registered in CSystemState under
             // this case's ID. A library whose ID is not found stays null. A shallow clone shares
             // the same library objects.

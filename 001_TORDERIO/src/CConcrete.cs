@@ -411,7 +411,7 @@ namespace TORDERIO
             dataFields.Add("Full Length Anchor Bar", this.FullLengthAnchorBar.ToString());
             // The field label is kept as spelled, since consumers may look it up by this exact
             // key.
-            dataFields.Add("Anchor Bolt Circle Diamter", this.AnchorBoltCircleDiameter.ToString());
+            AddValueToDataField("Anchor Bolt Circle Diamter", this.AnchorBoltCircleDiameter, "in", units, dataFields);
 
             return dataFields;
         }

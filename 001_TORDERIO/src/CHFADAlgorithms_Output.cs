@@ -293,9 +293,9 @@ namespace TORDERIO
         /// </summary>
         public override void SelectingControllingLoadCase()
         {
-            double uplift_shear_ratio = AppliedShearUplift / (StrengthFactor * m_Vu_uplift);
+            double uplift_shear_ratio = Math.Abs(AppliedShearUplift) / (StrengthFactor * m_Vu_uplift);
             double compression_shear_ratio = AppliedShearCompression / (StrengthFactor * m_Vu_compression);
-            double uplift_axial_ratio = AppliedAxialUplift / DesignVerticalUplift;
+            double uplift_axial_ratio = Math.Abs(AppliedAxialUplift) / DesignVerticalUplift;
             double compression_axial_ratio = AppliedAxialCompression / DesignVerticalCompression;
 
             if (Math.Max(uplift_shear_ratio, uplift_axial_ratio)
@@ -321,9 +321,9 @@ namespace TORDERIO
         { 
             get
             {
-                double uplift_shear_ratio = AppliedShearUplift / (StrengthFactor * m_Vu_uplift);
+                double uplift_shear_ratio = Math.Abs(AppliedShearUplift) / (StrengthFactor * m_Vu_uplift);
                 double compression_shear_ratio = AppliedShearCompression / (StrengthFactor * m_Vu_compression);
-                double uplift_axial_ratio = AppliedAxialUplift / DesignVerticalUplift;
+                double uplift_axial_ratio = Math.Abs(AppliedAxialUplift) / DesignVerticalUplift;
                 double compression_axial_ratio = AppliedAxialCompression / DesignVerticalCompression;
                 // The result is the largest of the four demand-to-capacity ratios; a value above 1
                 // means the demand exceeds the capacity.

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml;
 
 namespace TORDERIO
@@ -97,7 +98,7 @@ namespace TORDERIO
         {
             string curUnits = node.Attributes["units"].Value;
 
-            value = double.Parse(node.FirstChild.Value);
+            value = double.Parse(node.FirstChild.Value, CultureInfo.InvariantCulture);
             value = UnitConverter.convert(value, curUnits, convertToUnits);
         }
 

@@ -86,9 +86,8 @@ namespace TORDERIO
 
         public override bool SaveToDatabase()
         {
-            // success starts as ExistsInDatabase, so a new record only reports success when the
-            // add returns true; the & leaves success false.
-            bool success = ExistsInDatabase;
+            // success starts as true, so the result is that of the update or the add.
+            bool success = true;
             if (ExistsInDatabase)
             {
                 success &= CDatabase.UpdateOutputData(this);

@@ -86,10 +86,10 @@ namespace TORDERIO
                 CPerformance data = (CPerformance)obj;
 
                 equals &= (this.Name == data.Name);
-                equals &= (this.TotalDeflection == data.TotalDeflection);
-                equals &= (this.TotalRotation == data.TotalRotation);
-                equals &= (this.NonrecoverableDeflection == data.NonrecoverableDeflection);
-                equals &= (this.NonrecoverableRotation == data.NonrecoverableRotation);
+                equals &= this.TotalDeflection.Equals(data.TotalDeflection);
+                equals &= this.TotalRotation.Equals(data.TotalRotation);
+                equals &= this.NonrecoverableDeflection.Equals(data.NonrecoverableDeflection);
+                equals &= this.NonrecoverableRotation.Equals(data.NonrecoverableRotation);
 
             }
             return equals;
@@ -285,7 +285,7 @@ namespace TORDERIO
         {
             double center_of_rotation = algorithm.FindCenterOfRotation();                               /*  distance from top of ground to center of rotation  */
             double B = algorithm.EqDiameterOfShaft;                                                                     /*  B is diameter for CCS, but width for others     */
-            double deltaY = B * Math.Cos(rotation) * ((center_of_rotation / B) * Math.Tan(rotation + Math.Atan(B / (2 * center_of_rotation)) - 0.5));           /*  lateral deflection of the top of the pole       */
+            double deltaY = B * Math.Cos(rotation) * ((center_of_rotation / B) * Math.Tan(rotation + Math.Atan(B / (2 * center_of_rotation))) - 0.5);           /*  lateral deflection of the top of the pole       */
 
             return deltaY;
         }

@@ -420,6 +420,7 @@ namespace TORDERIO
                 {
                     using (OleDbDataReader reader = cmd.ExecuteReader())
                     {
+                        CSystemState.ProjectMapCollection.Clear();
                         while (reader.Read())
                         {
                             try

@@ -88,6 +88,7 @@ namespace TORDERIO.Tests
             main.treeProjects.SelectedNode = project.Nodes[0];
             CDatabase.UpdateStructure(((CStructureNode)project.Nodes[0]).Structure);
             Assert.NotSame(project, Node(main.treeProjects.Nodes[0].Nodes, "Project A"));
+            Assert.Equal(2, CSystemState.ProjectMapCollection.Count); // one row a structure after the reload
             Assert.True(Node(main.treeProjects.Nodes[0].Nodes, "Project A").IsExpanded);
             Assert.Equal("Structure A", main.treeProjects.SelectedNode.Text);
 

@@ -131,6 +131,12 @@ namespace TORDERIO
         /// </summary>
         private static bool ValidateRemoteCertificate(object sender, X509Certificate Certicate, X509Chain Chain, SslPolicyErrors Errors)
         {
+            // Connections to any other host keep the platform's default validation result.
+            HttpWebRequest request = sender as HttpWebRequest;
+            if (request == null || request.RequestUri == null || !request.RequestUri.Host.ToUpper().Contains("WS.UPDATE-SERVICE.EXAMPLE"))
+            {
+                return Errors == SslPolicyErrors.None;
+            }
             bool valid = false;
             // The subject is upper-cased so the host check is case-insensitive; a null certificate
             // never matches.

@@ -12,7 +12,8 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Integer = 3
+        Integer = 3,
+        Double = 5
     }
 
     public sealed class OleDbParameter

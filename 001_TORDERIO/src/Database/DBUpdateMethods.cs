@@ -380,7 +380,8 @@ namespace TORDERIO.Database
             // Changes the column to FLOAT and negates the stored values, e.g. 1 becomes -1 and 2
             // becomes -2. Running this twice would flip the signs back, so it must run only once
             // per file.
-            if (DBHelper.GetColumnType("Concrete", "MinLongitudinalSteelRatioMethod", columnSchema) != 0)
+            int minSteelRatioMethodType = DBHelper.GetColumnType("Concrete", "MinLongitudinalSteelRatioMethod", columnSchema);
+            if (minSteelRatioMethodType != 0 && minSteelRatioMethodType != (int)OleDbType.Double)
             {
                 logger.Info("'Concrete.MinLongitudinalSteelRatioMethod' column found");
                 DBHelper.ExecuteNonQuery(conn, "ALTER TABLE Concrete ALTER COLUMN MinLongitudinalSteelRatioMethod FLOAT");

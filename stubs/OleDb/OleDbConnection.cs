@@ -34,6 +34,14 @@ namespace System.Data.OleDb
             path = start < 0 ? "" : connectionString.Substring(start + DATA_SOURCE.Length).Trim();
         }
 
+        /// <summary>
+        /// The file path given after "Data Source=".
+        /// </summary>
+        public string DataSource
+        {
+            get { return path; }
+        }
+
         public ConnectionState State
         {
             get { return file == null ? ConnectionState.Closed : ConnectionState.Open; }

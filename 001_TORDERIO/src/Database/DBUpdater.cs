@@ -42,8 +42,8 @@ namespace TORDERIO.Database
             {
                 conn.Open();
 
-                // Backs up and updates the file at CSettings.Get.DBPath. CreateBackup always
-                // copies that setting's path, whichever connection was opened.
+                // Backs up and updates the file at CSettings.Get.DBPath. CreateBackup
+                // copies the file that the opened connection points at.
                 return Run(conn, CSettings.Get.DBPath);
             }
         }
@@ -57,7 +57,7 @@ namespace TORDERIO.Database
             {
                 conn.Open();
 
-                // CreateBackup still copies CSettings.Get.DBPath, not this path.
+                // CreateBackup copies the file that this connection opened.
                 return Run(conn, path);
             }
         }
@@ -196,9 +196,9 @@ namespace TORDERIO.Database
                     using (OleDbCommand cmd = new OleDbCommand("SELECT [MinCompatibleVersion] FROM Version", conn))
                     using (OleDbDataReader reader = cmd.ExecuteReader())
                     {
-                        // A NULL here would make Convert.ToInt32 return 0, since the column is
+                        // A NULL here counts as 0, since the column is
                         // added without a value in step 4.
-                        minCompatibleVersion = reader.Read() ? Convert.ToInt32(reader[0]) : 0;
+                        minCompatibleVersion = reader.Read() && !reader.IsDBNull(0) ? Convert.ToInt32(reader[0]) : 0;
                     }
                     logger.Info("Min Compatible Version version is {0}", minCompatibleVersion);
                 }
@@ -247,7 +247,7 @@ namespace TORDERIO.Database
                 Title = "Create Backup",
             };
 
-            var dbInfo = new FileInfo(CSettings.Get.DBPath);            
+            var dbInfo = new FileInfo(conn.DataSource);            
 
             //Append a filter for the extension used
             int filterIdx = 1;

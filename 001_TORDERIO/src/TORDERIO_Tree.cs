@@ -521,6 +521,7 @@ namespace TORDERIO
 			m_Pressure = double.NaN;
 			m_ShearStrength = double.NaN;
 			m_TotalWeight = double.NaN;
+			m_RockShearStrength = double.NaN;
 			m_LayerNo = 0;
 		}
 

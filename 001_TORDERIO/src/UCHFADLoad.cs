@@ -1069,13 +1069,13 @@ namespace TORDERIO {
 					ValidationSeverity.Blocker,
 					new FieldReference("Maximum Compression with Associated Shear : Moment Load", tucMaxMomentCompression), " is not a valid number"));
 			} else {
-				// Unlike the other value checks, a value of zero or below here is posted as a
-				// Warning rather than a Blocker.
+				// As in the other value checks, a value of zero or below here is posted as a
+				// Blocker.
 				if (tucMaxMomentCompression.ValueEnglish <= 0d) {
 					ValidationDisplay.AddMessage(new ValidationMessage(
 						ValidationGroup_MaxMomentCompression,
 						"Positive",
-						ValidationSeverity.Warning,
+						ValidationSeverity.Blocker,
 						new FieldReference("Max compression moment load", tucMaxMomentCompression), "  must be greater than ", new UnitConvertingString(0d, tucMaxMomentCompression)));
 				} else if (tucMaxMomentCompression.ValueEnglish > 50000d) {
 					ValidationDisplay.AddMessage(new ValidationMessage(

@@ -99,8 +99,8 @@ namespace com.garravan.Client.Sample
             }
             catch (Exception)
             {
-                // Any failure, including having no IPv4 address, also gives an empty string.
-                return String.Empty;
+                // Any failure, including having no IPv4 address, is passed on to the caller.
+                throw;
             }
 
         }

@@ -218,7 +218,10 @@ namespace TORDERIO
 					Checked = holdChecked;
 					foreach (var child in holdChildVisibility)
 					{
-						child.Key.Visible = child.Value;
+						if (child.Key.TORDERIODataParent == this)
+						{
+							child.Key.Visible = child.Value;
+						}
 					}
 					if (holdExpanded)
 					{

@@ -78,6 +78,9 @@ namespace TORDERIO
 
         protected List<string> summaryMessages = new List<string>();
         protected List<string> detailedMessages = new List<string>();
+        // The number of messages that CheckLoadExceedsDesign left; the validation messages a report
+        // appends follow them.
+        private int loadMessageCount;
 
         /// <summary>
         /// Builds the three check lists and holds back the message display until a run.
@@ -140,12 +143,19 @@ namespace TORDERIO
             {
                 // Retrieve the values from the memory
                 activeCaseDictionary.TryGetValue(activeCaseID, out m_ActiveCase);
+                if (m_ActiveCase != null)
+                {
                 activeFoundationDictionary.TryGetValue(m_ActiveCase.FoundationID, out m_ActiveFoundation);
                 activeGeotechnicalDictionary.TryGetValue(m_ActiveCase.GeotechnicalID, out m_ActiveGeotechnical);
                 activeLoadDictionary.TryGetValue(m_ActiveCase.LoadID, out m_ActiveLoad);
                 activeBackfillDictionary.TryGetValue(m_ActiveCase.BackfillID, out m_ActiveBackfill);
                 activeConcreteDictionary.TryGetValue(m_ActiveCase.ConcreteID, out m_ActiveConcrete);
                 activeOutputDataDictionary.TryGetValue(m_ActiveCase.OutputDataID, out m_ActiveOutputData);
+                }
+                else
+                {
+                    m_RunStatus = false;
+                }
 
                 // Runs after the active objects are fetched, so blocker messages reflect any that
                 // are missing.
@@ -361,7 +371,9 @@ namespace TORDERIO
 
         protected void AddingMessageListToDetailedMessage()
         {
-            // Each message becomes a "Severity: text" line appended to detailedMessages.
+            // Each message becomes a "Severity: text" line appended to detailedMessages, in place
+            // of those an earlier report appended.
+            detailedMessages.RemoveRange(loadMessageCount, detailedMessages.Count - loadMessageCount);
             foreach (KeyValuePair<string, ValidationMessage> kvp in validationDisplay)
             {
                 ValidationMessage message = kvp.Value;
@@ -575,6 +587,7 @@ namespace TORDERIO
                 TORDERIOAlgorithm.Process();
                 UpdateControls();
                 CheckLoadExceedsDesign();
+                loadMessageCount = detailedMessages.Count;
 
                 cmdPlot.Enabled = true;
                 // With "Include Plots" checked, the report waits until plots exist, and
@@ -1352,6 +1365,12 @@ namespace TORDERIO
                                  string.Format(". Review Section {0} of the user Manual  ", sectionNumber)
                              ));
                 }
+                else {
+                    validationDisplay.RemoveMessage(ValidationGroupBarSpacing);
+                }
+            }
+            else {
+                validationDisplay.RemoveMessage(ValidationGroupBarSpacing);
             }
         }
 

@@ -762,7 +762,7 @@ namespace TORDERIO
                     this.validationDisplay.AddMessage(new ValidationMessage(
                             ValidationGroupShearStrength, "NaN-S", ValidationSeverity.Blocker, new FieldReference("Undrained shear strength", tucShearStrength), " is not a valid number"));
             }
-            else if (rdoConcrete.Checked && Double.IsNaN(tucConcreteStrength.Value) && cBoxUndrainedShearStrength.SelectedIndex == 1)
+            else if (rdoConcrete.Checked && Double.IsNaN(tucConcreteStrength.Value) && cBoxUndrainedShearStrength.SelectedIndex > 0)
             {
                 this.validationDisplay.AddMessage(new ValidationMessage(
                         ValidationGroupShearStrength, "NaN-C", ValidationSeverity.Blocker, new FieldReference("Effective shear strength", tucShearStrength), " cannot be calculated because ", new FieldReference("concrete strength", tucConcreteStrength), " is not a valid number"));

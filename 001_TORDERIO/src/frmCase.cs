@@ -1404,7 +1404,9 @@ namespace TORDERIO
                     // radio buttons from the case.
                     m_Case.Foundation = null;
                     CDatabase.UpdateCase(m_Case);
+                    bool wasNewCase = m_NewCase;
                     LoadData(m_Case);
+                    m_NewCase = wasNewCase;
                     undoChecked.Checked = true;
                 }
                 else

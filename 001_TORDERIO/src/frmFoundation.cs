@@ -18,6 +18,9 @@ namespace TORDERIO
         #region member variables
         private CFoundation m_Foundation;
         private bool m_NewFoundation;
+        // Cases that an OK confirmed to unlink for a pole type change; a later OK that passes
+        // validation unlinks them.
+        private List<CCase> m_CasesToDisassociate;
         private long m_UpdatingCaseId = 0L;
         private long m_ID;
 
@@ -87,6 +90,7 @@ namespace TORDERIO
 
         public void LoadData(CFADDataSection Foundation, bool cloneFoundation)
         {
+            m_CasesToDisassociate = null;
             if (Foundation == null)
             {
                 m_Foundation = new CFoundation(false);
@@ -242,12 +246,8 @@ namespace TORDERIO
                     proceed = m_Foundation.CheckForMultipleAssociations("Changing the pole type will disassociate this Foundation from the following (locked*) cases:");
                     if (proceed)
                     {
-                        //remove foundation association from associated cases
-                        List<CCase> cases = m_Foundation.GetAssociatedCases();
-                        foreach (CCase theCase in cases){
-                            theCase.Foundation = null;
-                            CDatabase.UpdateCase(theCase);
-                        }
+                        //collect the associated cases; they are disassociated once the data validates
+                        m_CasesToDisassociate = m_Foundation.GetAssociatedCases();
                     }
                 } else {
                     proceed = m_Foundation.CheckForMultipleAssociations();
@@ -260,6 +260,14 @@ namespace TORDERIO
                     // On a failed validation the form stays open so the fields can be corrected.
                     if (ValidateData(m_Foundation))
                     {
+                        //remove foundation association from associated cases
+                        if (m_CasesToDisassociate != null)
+                        {
+                            foreach (CCase theCase in m_CasesToDisassociate){
+                                theCase.Foundation = null;
+                                CDatabase.UpdateCase(theCase);
+                            }
+                        }
                         // An existing foundation raises the update event. A new or cloned one
                         // raises the add event.
                         if (m_NewFoundation == false)

@@ -57,8 +57,8 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
 
             tempEvent(m_Geotechnical, m_dbTransaction);
         }
-        // Once added, the record counts as saved for the dirty checks in OK and Cancel.
-        m_Geotechnical.DirtyFlag = false;
+        // Once added, the record stays dirty so OK commits the transaction that holds it.
+        m_Geotechnical.DirtyFlag = true;
     }
 
     //Update Geotechnical Event
@@ -526,7 +526,7 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
         {
             int LayerNo = gridGeotechnical.CurrentRow.Index;
             // There must be a layer below to swap with.
-            if (m_Geotechnical.Layers[LayerNo + 1] != null)
+            if (LayerNo + 1 < m_Geotechnical.Layers.Length && m_Geotechnical.Layers[LayerNo + 1] != null)
             {
                 CGeotechnicalLayer tempLayer = m_Geotechnical.Layers[LayerNo + 1];
                 m_Geotechnical.Layers[LayerNo + 1] = m_Geotechnical.Layers[LayerNo];
@@ -599,6 +599,7 @@ public partial class frmGeotechnical : Form, IFADDataSectionForms
             cmdEdit.Enabled = true;
             cmdDelete.Enabled = true;
             m_NewGeotechnical = false;
+            m_ClonedGeotechnical = false;
             m_Geotechnical.DirtyFlag = false;
         }
 

@@ -124,8 +124,16 @@ namespace TORDERIO.Tests
             // Cancel clicked in the shown editor rolls back once.
             CancelShown(dlg);
 
-            Reopen(path);
+            dlg = Reopen(path).dlgGeotechnical;
             Assert.Null(CSystemState.GeotechnicalCollection.Values.Single().Layers[2]);
+            // A new record whose layer editor Add layer opened and that was cancelled there is still kept by OK.
+            dlg.LoadData(null);
+            Type(dlg, "txtGeotechnicalName", "G2");
+            Type(dlg, "tucDepthToWater", "5");
+            Call(dlg, "UpdateGeoBeforeLayer");
+            Assert.True(Ok(dlg), Messages(dlg));
+            Reopen(path);
+            Assert.NotNull(CSystemState.getGeotechnicalByName("G2"));
         }
 
         /// <summary>The layer editor as Add layer opens it, in metric units; true when OK saved the layer.</summary>

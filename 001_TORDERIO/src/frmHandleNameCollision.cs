@@ -325,12 +325,14 @@ namespace TORDERIO
             this.rdoRenameToMatch.TabIndex = 1;
             this.rdoRenameToMatch.Text = "Rename To:";
             this.rdoRenameToMatch.UseVisualStyleBackColor = true;
+            this.button1.DialogResult = DialogResult.OK;
             this.button1.Location = new Point(3, 26);
             this.button1.Name = "button1";
             this.button1.Size = new Size(90, 23);
             this.button1.TabIndex = 6;
             this.button1.Text = "Accept";
             this.button1.UseVisualStyleBackColor = true;
+            this.button2.DialogResult = DialogResult.Cancel;
             this.button2.Location = new Point(99, 26);
             this.button2.Name = "button2";
             this.button2.Size = new Size(90, 23);

@@ -1065,10 +1065,6 @@ namespace TORDERIO
                     // is left as is.
                     if (!path.EndsWith(".fadt", StringComparison.OrdinalIgnoreCase)) path += ".fadt";
 
-                    // From here on the previous database is closed and DBPath points at the new
-                    // file, even if opening the new one fails later.
-                    CSettings.Get.DBPath = path;
-                    CDatabase.Close();
                     if (File.Exists(path))
                     {
                         if (Mode == OpeningMode.New)
@@ -1082,6 +1078,7 @@ namespace TORDERIO
                             {
                                 // After the delete, File.Exists is false, so the step below
                                 // creates a fresh database at the same path.
+                                CDatabase.Close();
                                 System.IO.File.Delete(path);
                                 logger.Info("Overwriting existing database: " + path);
                             }
@@ -1097,6 +1094,11 @@ namespace TORDERIO
                         MessageBox.Show(CSystemState.getLastOpenTopMostForm(), "Database doesn't exist", "Database doesn't exist", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return Database.UpdateResult.FileNotFound;
                     }
+
+                    // From here on the previous database is closed and DBPath points at the new
+                    // file, even if opening the new one fails later.
+                    CSettings.Get.DBPath = path;
+                    CDatabase.Close();
 
                     // An existing file is opened as is. Otherwise CDatabase.Create must succeed,
                     // and a false return is reported as FileNotFound.
@@ -1504,6 +1506,12 @@ namespace TORDERIO
                 performanceCriteriaToolStripMenuItem.Visible = false;
                 assignPerformanceToolStripMenuItem.Visible = false;
                 NewPerformanceMenuItem.Visible = false;
+            }
+            else
+            {
+                performanceCriteriaToolStripMenuItem.Visible = true;
+                assignPerformanceToolStripMenuItem.Visible = true;
+                NewPerformanceMenuItem.Visible = true;
             }
             
             // Only create after CToolControl.ActiveTool is set

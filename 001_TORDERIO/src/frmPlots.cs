@@ -501,6 +501,10 @@ namespace TORDERIO
                     tabControlPlots.TabPages.Remove(tabPageShear);
                     tabControlPlots.TabPages.Remove(tabPageMoment);
                     tabControlPlots.TabPages.Remove(tabPageLateralPressure);
+
+                    // -1 never matches a tab index, so the next UpdateSelectedNevronChart picks
+                    // the chart on the now-first tab.
+                    SelectedNevron_Chart_Index = -1;
                 }
             }
         }

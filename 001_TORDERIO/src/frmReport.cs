@@ -2395,6 +2395,7 @@ namespace TORDERIO
         {
             TXTextControl.PageCollection.PageEnumerator pageEnumerator = docReport.GetPages().GetEnumerator();
             pageEnumerator.MoveNext();
+            int pagePosition = 1;
             // The count is taken once, before any removal.
             int pageCount = docReport.GetPages().Count;
             for (int index = 0; index < pageCount; index++)
@@ -2404,10 +2405,17 @@ namespace TORDERIO
                 {
                     docReport.Select(page.Start - 1, 1);
                     docReport.Selection.Text = "";
+                    pageEnumerator = docReport.GetPages().GetEnumerator();
+                    bool hasPage = true;
+                    for (int step = 0; step < pagePosition && hasPage; step++)
+                        hasPage = pageEnumerator.MoveNext();
+                    if (!hasPage)
+                        break;
                 }
                 else
                 {
                     pageEnumerator.MoveNext();
+                    pagePosition++;
                 }
             }
         }

@@ -473,6 +473,12 @@ namespace TORDERIO
                 loadControllerFail = true;
             }
 
+            if (Math.Abs(this.tucAssoShearCompressionApplied.ValueEnglish) > Math.Abs(this.tucAssoShearCompressionDesign.ValueEnglish))
+            {
+                this.detailedMessages.Add("Compression Shear Applied Load Exceeds Design Capacity for Maximum Axial Load");
+                loadControllerFail = true;
+            }
+
             // Only save this as a summary message.
             if (loadControllerFail)
             {

@@ -117,8 +117,7 @@ namespace TORDERIO
         }
 
         /// <summary>
-        /// DrillDiameter is not compared. Any field still at its NaN default makes the result
-        /// false, because NaN never equals NaN.
+        /// DrillDiameter is not compared. Fields both still at their NaN default count as equal.
         /// </summary>
         public override bool Equals(CFADDataSection obj)
         {
@@ -130,18 +129,18 @@ namespace TORDERIO
                 // ShearStrength is compared for both soil and concrete. Only the last field
                 // differs: friction angle for soil, concrete strength for concrete.
                 test &= this.BackfillSoil == source.BackfillSoil;
-                test &= this.AnnulusThickness == source.AnnulusThickness;
-                test &= this.TotalUnitWeight == source.TotalUnitWeight;
-                test &= this.Pressuremeter == source.Pressuremeter;
+                test &= this.AnnulusThickness.Equals(source.AnnulusThickness);
+                test &= this.TotalUnitWeight.Equals(source.TotalUnitWeight);
+                test &= this.Pressuremeter.Equals(source.Pressuremeter);
                 if (this.BackfillSoil)
                 {
-                    test &= this.ShearStrength == source.ShearStrength;
-                    test &= this.FrictionAngle == source.FrictionAngle;
+                    test &= this.ShearStrength.Equals(source.ShearStrength);
+                    test &= this.FrictionAngle.Equals(source.FrictionAngle);
                 }
                 else
                 {
-                    test &= this.ShearStrength == source.ShearStrength;
-                    test &= ConcreteStrength == source.ConcreteStrength;
+                    test &= this.ShearStrength.Equals(source.ShearStrength);
+                    test &= ConcreteStrength.Equals(source.ConcreteStrength);
                 }
             }
             return test;

@@ -142,10 +142,10 @@ namespace TORDERIO
             {
                 CConcrete compConcrete = (CConcrete)obj;
 
-                retval &= this.ConcreteStrength == compConcrete.ConcreteStrength;
-                retval &= this.Cover == compConcrete.Cover;
-                retval &= this.LongitudinalSteelStrength == compConcrete.LongitudinalSteelStrength;
-                retval &= this.TieSteelStrength == compConcrete.TieSteelStrength;
+                retval &= this.ConcreteStrength.Equals(compConcrete.ConcreteStrength);
+                retval &= this.Cover.Equals(compConcrete.Cover);
+                retval &= this.LongitudinalSteelStrength.Equals(compConcrete.LongitudinalSteelStrength);
+                retval &= this.TieSteelStrength.Equals(compConcrete.TieSteelStrength);
                 // Bar equality compares IDs only (see CConcreteBar.Equals). Because == here
                 // compares references and the bars are shared static instances, the result is the
                 // same.
@@ -154,8 +154,8 @@ namespace TORDERIO
                 retval &= this.BarMultiple == compConcrete.BarMultiple;
                 retval &= this.ShearStressMethod == compConcrete.ShearStressMethod;
                 retval &= this.FullLengthAnchorBar == compConcrete.FullLengthAnchorBar;
-                retval &= this.AnchorBoltCircleDiameter == compConcrete.AnchorBoltCircleDiameter;
-                retval &= this.MinLongitudinalSteelRatioMethod == compConcrete.MinLongitudinalSteelRatioMethod;
+                retval &= this.AnchorBoltCircleDiameter.Equals(compConcrete.AnchorBoltCircleDiameter);
+                retval &= this.MinLongitudinalSteelRatioMethod.Equals(compConcrete.MinLongitudinalSteelRatioMethod);
                 retval &= this.NAnchorBolts == compConcrete.NAnchorBolts;
             }
             return retval;

@@ -155,11 +155,11 @@ namespace TORDERIO
                 CFoundation other = (CFoundation)obj;
                 toReturn &= FoundationName == other.FoundationName;
                 toReturn &= FoundationPoleType == other.FoundationPoleType;
-                toReturn &= DiameterOfShaft == other.DiameterOfShaft;
+                toReturn &= DiameterOfShaft.Equals(other.DiameterOfShaft);
                 toReturn &= DepthOfEmbedment.Equals(other.DepthOfEmbedment);
                 if (FoundationPoleType == PoleType.DrilledShaft)
                 {
-                    toReturn &= AboveGround == other.AboveGround;
+                    toReturn &= AboveGround.Equals(other.AboveGround);
                 }
             }
             return toReturn;

@@ -101,9 +101,8 @@ namespace TORDERIO
         }
 
         /// <summary>
-        /// Only the fields used by the tool are compared. NaN never equals NaN, so two layers that
-        /// both have an unset used value compare as unequal. A layer with an INVALID tool never
-        /// equals anything.
+        /// Only the fields used by the tool are compared; values unset (NaN) in both layers count as
+        /// equal. A layer with an INVALID tool never equals anything.
         /// </summary>
         public override bool Equals(CFADDataSection obj)
         {
@@ -118,26 +117,26 @@ namespace TORDERIO
                 switch (this.Tool)
                 {
                     case CToolControl.ToolName.MFAD:
-                        retval &= this.AxialLoad == layer.AxialLoad;
-                        retval &= this.ShearLoad == layer.ShearLoad;
-                        retval &= this.Moment == layer.Moment;
+                        retval &= this.AxialLoad.Equals(layer.AxialLoad);
+                        retval &= this.ShearLoad.Equals(layer.ShearLoad);
+                        retval &= this.Moment.Equals(layer.Moment);
                         break;
 
                     case CToolControl.ToolName.HFAD:
                         // Unlike GetDataFields, HFAD equality does not look at the TL* fields, and
                         // neither does XML output.
-                        retval &= this.UpAxialLoad == layer.UpAxialLoad;
-                        retval &= this.UpShearLoad == layer.UpShearLoad;
-                        retval &= this.UpMoment == layer.UpMoment;
+                        retval &= this.UpAxialLoad.Equals(layer.UpAxialLoad);
+                        retval &= this.UpShearLoad.Equals(layer.UpShearLoad);
+                        retval &= this.UpMoment.Equals(layer.UpMoment);
 
-                        retval &= this.AxialLoad == layer.AxialLoad;
-                        retval &= this.ShearLoad == layer.ShearLoad;
-                        retval &= this.Moment == layer.Moment;
+                        retval &= this.AxialLoad.Equals(layer.AxialLoad);
+                        retval &= this.ShearLoad.Equals(layer.ShearLoad);
+                        retval &= this.Moment.Equals(layer.Moment);
                         break;
 
                     case CToolControl.ToolName.TFAD:
-                        retval &= this.AxialLoad == layer.AxialLoad;
-                        retval &= this.ShearLoad == layer.ShearLoad;
+                        retval &= this.AxialLoad.Equals(layer.AxialLoad);
+                        retval &= this.ShearLoad.Equals(layer.ShearLoad);
                         break;
 
                     case CToolControl.ToolName.INVALID:

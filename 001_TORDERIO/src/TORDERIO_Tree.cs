@@ -123,11 +123,10 @@ namespace TORDERIO
 			{
 				CGeotechnical objGeotechnical = (CGeotechnical)obj;
 				retVal &= Name == objGeotechnical.Name;
-				retVal &= DepthToWater == objGeotechnical.DepthToWater;
+				retVal &= DepthToWater.Equals(objGeotechnical.DepthToWater);
 				retVal &= NominalProperties == objGeotechnical.NominalProperties;
 				// Both arrays are indexed up to the longer length, so arrays of different lengths
-				// throw here. NaN depths never compare equal, so two profiles with unset depth to
-				// water do not count as equal.
+				// throw here.
 				int maxLength = Math.Max(Layers.Length, objGeotechnical.Layers.Length);
 				for (int i = 0; i < maxLength; i++)
 				{
@@ -578,12 +577,12 @@ namespace TORDERIO
 			{
 				CGeotechnicalLayer objGeotechnicalLayer = (CGeotechnicalLayer)obj;
 				retVal &= LayerType == objGeotechnicalLayer.LayerType;
-				retVal &= DepthToBottomOfLayer == objGeotechnicalLayer.DepthToBottomOfLayer;
-				retVal &= TotalWeight == objGeotechnicalLayer.TotalWeight;
-				retVal &= Pressure == objGeotechnicalLayer.Pressure;
-				retVal &= FrictionAngle == objGeotechnicalLayer.FrictionAngle;
-				retVal &= ShearStrength == objGeotechnicalLayer.ShearStrength;
-				retVal &= RockShearStrength == objGeotechnicalLayer.RockShearStrength;
+				retVal &= DepthToBottomOfLayer.Equals(objGeotechnicalLayer.DepthToBottomOfLayer);
+				retVal &= TotalWeight.Equals(objGeotechnicalLayer.TotalWeight);
+				retVal &= Pressure.Equals(objGeotechnicalLayer.Pressure);
+				retVal &= FrictionAngle.Equals(objGeotechnicalLayer.FrictionAngle);
+				retVal &= ShearStrength.Equals(objGeotechnicalLayer.ShearStrength);
+				retVal &= RockShearStrength.Equals(objGeotechnicalLayer.RockShearStrength);
 			}
 			return retVal;
 		}

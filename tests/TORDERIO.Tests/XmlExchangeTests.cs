@@ -171,9 +171,9 @@ namespace TORDERIO.Tests
             Assert.Same(CSystemState.getGeotechnicalByName("Clay site"), renamed.Geotechnical);
             Assert.Single(CSystemState.LoadCollection.Values, l => l.Name == "Storm");
 
-            // A foundation whose depth of embedment is unset (NaN), as the foundation window leaves it, matches itself too.
+            // A foundation whose depth of embedment and a profile whose depth to water are unset (NaN) match themselves too.
             TestProgram.Start(CToolControl.ToolName.MFAD);
-            MakeProject(double.NaN, 6);
+            MakeProject(double.NaN, double.NaN);
             main.ReloadDataFromDatabase();
             file = Export(main);
             cases = CSystemState.CaseCollection.Count;

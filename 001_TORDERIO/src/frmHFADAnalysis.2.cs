@@ -11,101 +11,99 @@ namespace TORDERIO
             // The cast assumes the active algorithm is always a two-entry multi-algorithm. Index 0
             // drives the first group of rows and index 1 drives the second group.
             CMultiAlgorithms<CHFADAlgorithms> instance = (CMultiAlgorithms<CHFADAlgorithms>)TORDERIOAlgorithm;
-            var _with33 = TORDERIOAlgorithm;
             // Both algorithms get the same above-ground value, which is zero when no foundation is
             // active. It is then mirrored onto the combined algorithm so all three agree before
             // the loads are loaded.
             instance[0].EqAboveGround = instance[1].EqAboveGround = m_ActiveFoundation != null ? m_ActiveFoundation.AboveGround : 0;
-            _with33.EqAboveGround = instance[0].EqAboveGround;
+            TORDERIOAlgorithm.EqAboveGround = instance[0].EqAboveGround;
             // The loads are loaded and the base update is run before any applied value is read
             // back from the algorithms below.
             LoadLoad(0);
             base.UpdateControls();
-            var _with34 = instance;
             // Uplift
-            lblUpliftAxialDescription.Text = _with34[0].UpliftLoadName;
-            tucMaxAxialUpliftApplied.ValueEnglish = _with34[0].AppliedAxialUplift;
-            tucAssoShearUpliftApplied.ValueEnglish = _with34[0].AppliedShearUplift;
+            lblUpliftAxialDescription.Text = instance[0].UpliftLoadName;
+            tucMaxAxialUpliftApplied.ValueEnglish = instance[0].AppliedAxialUplift;
+            tucAssoShearUpliftApplied.ValueEnglish = instance[0].AppliedShearUplift;
             // The main rows show the display moment, while the shaft rows show the applied moment.
             // The axial and shear values are the same in both rows.
-            tucAssoMomentUpliftApplied.ValueEnglish = _with34[0].DisplayMomentUplift;
-            tucMaxAxialUpliftAppliedShaft.ValueEnglish = _with34[0].AppliedAxialUplift;
-            tucAssoShearUpliftAppliedShaft.ValueEnglish = _with34[0].AppliedShearUplift;
-            tucAssoMomentUpliftAppliedShaft.ValueEnglish = _with34[0].AppliedMomentUplift;
+            tucAssoMomentUpliftApplied.ValueEnglish = instance[0].DisplayMomentUplift;
+            tucMaxAxialUpliftAppliedShaft.ValueEnglish = instance[0].AppliedAxialUplift;
+            tucAssoShearUpliftAppliedShaft.ValueEnglish = instance[0].AppliedShearUplift;
+            tucAssoMomentUpliftAppliedShaft.ValueEnglish = instance[0].AppliedMomentUplift;
 
             // Compression
-            lblCompressionAxialDescription.Text = _with34[0].CompressionLoadName;
-            tucMaxAxialCompressionApplied.ValueEnglish = _with34[0].AppliedAxialCompression;
-            tucAssoShearCompressionApplied.ValueEnglish = _with34[0].AppliedShearCompression;
-            tucAssoMomentCompressionApplied.ValueEnglish = _with34[0].DisplayMomentCompression;
-            tucMaxAxialCompressionAppliedShaft.ValueEnglish = _with34[0].AppliedAxialCompression;
-            tucAssoShearCompressionAppliedShaft.ValueEnglish = _with34[0].AppliedShearCompression;
-            tucAssoMomentCompressionAppliedShaft.ValueEnglish = _with34[0].AppliedMomentCompression;
+            lblCompressionAxialDescription.Text = instance[0].CompressionLoadName;
+            tucMaxAxialCompressionApplied.ValueEnglish = instance[0].AppliedAxialCompression;
+            tucAssoShearCompressionApplied.ValueEnglish = instance[0].AppliedShearCompression;
+            tucAssoMomentCompressionApplied.ValueEnglish = instance[0].DisplayMomentCompression;
+            tucMaxAxialCompressionAppliedShaft.ValueEnglish = instance[0].AppliedAxialCompression;
+            tucAssoShearCompressionAppliedShaft.ValueEnglish = instance[0].AppliedShearCompression;
+            tucAssoMomentCompressionAppliedShaft.ValueEnglish = instance[0].AppliedMomentCompression;
 
             // Uplift
-            lblUpliftShearDescription.Text = _with34[1].UpliftLoadName;
-            tucMaxMomentUpliftApplied.ValueEnglish = _with34[1].DisplayMomentUplift;
-            tucMaxShearUpliftApplied.ValueEnglish = _with34[1].AppliedShearUplift;
-            tucAssoAxialUpliftApplied.ValueEnglish = _with34[1].AppliedAxialUplift;
-            tucMaxMomentUpliftAppliedShaft.ValueEnglish = _with34[1].AppliedMomentUplift;
-            tucMaxShearUpliftAppliedShaft.ValueEnglish = _with34[1].AppliedShearUplift;
-            tucAssoAxialUpliftAppliedShaft.ValueEnglish = _with34[1].AppliedAxialUplift;
+            lblUpliftShearDescription.Text = instance[1].UpliftLoadName;
+            tucMaxMomentUpliftApplied.ValueEnglish = instance[1].DisplayMomentUplift;
+            tucMaxShearUpliftApplied.ValueEnglish = instance[1].AppliedShearUplift;
+            tucAssoAxialUpliftApplied.ValueEnglish = instance[1].AppliedAxialUplift;
+            tucMaxMomentUpliftAppliedShaft.ValueEnglish = instance[1].AppliedMomentUplift;
+            tucMaxShearUpliftAppliedShaft.ValueEnglish = instance[1].AppliedShearUplift;
+            tucAssoAxialUpliftAppliedShaft.ValueEnglish = instance[1].AppliedAxialUplift;
 
             // Compression 
-            lblCompressionShearDescription.Text = _with34[1].CompressionLoadName;
-            tucMaxMomentCompressionApplied.ValueEnglish = _with34[1].DisplayMomentCompression;
-            tucMaxShearCompressionApplied.ValueEnglish = _with34[1].AppliedShearCompression;
-            tucAssoAxialCompressionApplied.ValueEnglish = _with34[1].AppliedAxialCompression;
-            tucMaxMomentCompressionAppliedShaft.ValueEnglish = _with34[1].AppliedMomentCompression;
-            tucMaxShearCompressionAppliedShaft.ValueEnglish = _with34[1].AppliedShearCompression;
-            tucAssoAxialCompressionAppliedShaft.ValueEnglish = _with34[1].AppliedAxialCompression;
+            lblCompressionShearDescription.Text = instance[1].CompressionLoadName;
+            tucMaxMomentCompressionApplied.ValueEnglish = instance[1].DisplayMomentCompression;
+            tucMaxShearCompressionApplied.ValueEnglish = instance[1].AppliedShearCompression;
+            tucAssoAxialCompressionApplied.ValueEnglish = instance[1].AppliedAxialCompression;
+            tucMaxMomentCompressionAppliedShaft.ValueEnglish = instance[1].AppliedMomentCompression;
+            tucMaxShearCompressionAppliedShaft.ValueEnglish = instance[1].AppliedShearCompression;
+            tucAssoAxialCompressionAppliedShaft.ValueEnglish = instance[1].AppliedAxialCompression;
 
             // If the TORDERIO)Algorithm has sucsessfully proccessed, display
             // all output from both algorithms    
-            if (_with34.EqProcessed)
+            if (instance.EqProcessed)
             {
-                tucMaxAxialUpliftNominal.ValueEnglish = _with34[0].NominalVerticalUplift;
-                tucMaxAxialUpliftDesign.ValueEnglish = _with34[0].DesignVerticalUplift;
+                tucMaxAxialUpliftNominal.ValueEnglish = instance[0].NominalVerticalUplift;
+                tucMaxAxialUpliftDesign.ValueEnglish = instance[0].DesignVerticalUplift;
                 // Each ratio is read back from the controls, so the applied values must already be
                 // written above and the design value just before it. For example, a design value
                 // of 63 over an applied value of 50 shows "1.26". An applied value of zero gives
                 // an infinite ratio, and zero over zero gives NaN.
                 txtMaxAxialUpliftRatio.Text = (tucMaxAxialUpliftDesign.ValueEnglish / tucMaxAxialUpliftApplied.ValueEnglish).ToString("0.##");
-                tucAssoShearUpliftNominal.ValueEnglish = _with34[0].NominalShearUplift;
+                tucAssoShearUpliftNominal.ValueEnglish = instance[0].NominalShearUplift;
                 // The shear and moment design values are always the nominal value times 0.63,
                 // taken from the control just set rather than from the algorithm. For example, a
                 // nominal value of 100 gives a design value of 63. The axial design values come
                 // straight from the algorithm instead.
                 tucAssoShearUpliftDesign.ValueEnglish = tucAssoShearUpliftNominal.ValueEnglish * 0.63;
                 txtAssoShearUpliftRatio.Text = (tucAssoShearUpliftDesign.ValueEnglish / tucAssoShearUpliftApplied.ValueEnglish).ToString("0.##");
-                tucAssoMomentUpliftNominal.ValueEnglish = _with34[0].NominalMomentUplift;
+                tucAssoMomentUpliftNominal.ValueEnglish = instance[0].NominalMomentUplift;
                 tucAssoMomentUpliftDesign.ValueEnglish = tucAssoMomentUpliftNominal.ValueEnglish * 0.63;
                 txtAssoMomentUpliftRatio.Text = (tucAssoMomentUpliftDesign.ValueEnglish / tucAssoMomentUpliftApplied.ValueEnglish).ToString("0.##");
-                tucMaxAxialCompressionNominal.ValueEnglish = _with34[0].NominalVerticalCompression;
-                tucMaxAxialCompressionDesign.ValueEnglish = _with34[0].DesignVerticalCompression;
+                tucMaxAxialCompressionNominal.ValueEnglish = instance[0].NominalVerticalCompression;
+                tucMaxAxialCompressionDesign.ValueEnglish = instance[0].DesignVerticalCompression;
                 txtMaxAxialCompressionRatio.Text = (tucMaxAxialCompressionDesign.ValueEnglish / tucMaxAxialCompressionApplied.ValueEnglish).ToString("0.##");
-                tucAssoShearCompressionNominal.ValueEnglish = _with34[0].NominalShearCompression;
+                tucAssoShearCompressionNominal.ValueEnglish = instance[0].NominalShearCompression;
                 tucAssoShearCompressionDesign.ValueEnglish = tucAssoShearCompressionNominal.ValueEnglish * 0.63;
                 txtAssoShearCompressionRatio.Text = (tucAssoShearCompressionDesign.ValueEnglish / tucAssoShearCompressionApplied.ValueEnglish).ToString("0.##");
-                tucAssoMomentCompressionNominal.ValueEnglish = _with34[0].NominalMomentCompression;
+                tucAssoMomentCompressionNominal.ValueEnglish = instance[0].NominalMomentCompression;
                 tucAssoMomentCompressionDesign.ValueEnglish = tucAssoMomentCompressionNominal.ValueEnglish * 0.63;
                 txtAssoMomentCompressionRatio.Text = (tucAssoMomentCompressionDesign.ValueEnglish / tucAssoMomentCompressionApplied.ValueEnglish).ToString("0.##");
-                tucAssoAxialUpliftNominal.ValueEnglish = _with34[1].NominalVerticalUplift;
-                tucAssoAxialUpliftDesign.ValueEnglish = _with34[1].DesignVerticalUplift;
+                tucAssoAxialUpliftNominal.ValueEnglish = instance[1].NominalVerticalUplift;
+                tucAssoAxialUpliftDesign.ValueEnglish = instance[1].DesignVerticalUplift;
                 txtAssoAxialUpliftRatio.Text = (tucAssoAxialUpliftDesign.ValueEnglish / tucAssoAxialUpliftApplied.ValueEnglish).ToString("0.##");
-                tucMaxShearUpliftNominal.ValueEnglish = _with34[1].NominalShearUplift;
+                tucMaxShearUpliftNominal.ValueEnglish = instance[1].NominalShearUplift;
                 tucMaxShearUpliftDesign.ValueEnglish = tucMaxShearUpliftNominal.ValueEnglish * 0.63;
                 txtMaxShearUpliftRatio.Text = (tucMaxShearUpliftDesign.ValueEnglish / tucMaxShearUpliftApplied.ValueEnglish).ToString("0.##");
-                tucMaxMomentUpliftNominal.ValueEnglish = _with34[1].NominalMomentUplift;
+                tucMaxMomentUpliftNominal.ValueEnglish = instance[1].NominalMomentUplift;
                 tucMaxMomentUpliftDesign.ValueEnglish = tucMaxMomentUpliftNominal.ValueEnglish * 0.63;
                 txtMaxMomentUpliftRatio.Text = (tucMaxMomentUpliftDesign.ValueEnglish / tucMaxMomentUpliftApplied.ValueEnglish).ToString("0.##");
-                tucAssoAxialCompressionNominal.ValueEnglish = _with34[1].NominalVerticalCompression;
-                tucAssoAxialCompressionDesign.ValueEnglish = _with34[1].DesignVerticalCompression;
+                tucAssoAxialCompressionNominal.ValueEnglish = instance[1].NominalVerticalCompression;
+                tucAssoAxialCompressionDesign.ValueEnglish = instance[1].DesignVerticalCompression;
                 txtAssoAxialCompressionRatio.Text = (tucAssoAxialCompressionDesign.ValueEnglish / tucAssoAxialCompressionApplied.ValueEnglish).ToString("0.##");
-                tucMaxShearCompressionNominal.ValueEnglish = _with34[1].NominalShearCompression;
+                tucMaxShearCompressionNominal.ValueEnglish = instance[1].NominalShearCompression;
                 tucMaxShearCompressionDesign.ValueEnglish = tucMaxShearCompressionNominal.ValueEnglish * 0.63;
                 txtMaxShearCompressionRatio.Text = (tucMaxShearCompressionDesign.ValueEnglish / tucMaxShearCompressionApplied.ValueEnglish).ToString("0.##");
-                tucMaxMomentCompressionNominal.ValueEnglish = _with34[1].NominalMomentCompression;
+                tucMaxMomentCompressionNominal.ValueEnglish = instance[1].NominalMomentCompression;
                 tucMaxMomentCompressionDesign.ValueEnglish = tucMaxMomentCompressionNominal.ValueEnglish * 0.63;
                 txtMaxMomentCompressionRatio.Text = (tucMaxMomentCompressionDesign.ValueEnglish / tucMaxMomentCompressionApplied.ValueEnglish).ToString("0.##");
             }
@@ -233,7 +231,7 @@ namespace TORDERIO
 
             // If the TORDERIO)Algorithm has sucsessfully proccessed, display
             // all output from both algorithms    
-            if (_with34.EqProcessed)
+            if (instance.EqProcessed)
             {
                 // The check compares magnitudes only, so a negative applied load is tested by its
                 // size against the size of the design capacity. Equal magnitudes count as passing

@@ -2594,7 +2594,7 @@ namespace TORDERIO
         {
             get
             {
-                double method = double.Parse(((int)minLongitudinalSteelRatioMethod).ToString());
+                double method = (int)minLongitudinalSteelRatioMethod;
 
                 if (method < 3)
                 {

@@ -59,7 +59,7 @@ namespace TORDERIO
             m_ShearStressMethod = ShearStress.TORDERIOMethod;
             // Stores -1, the code for the 0.005 minimum method. A fresh object therefore reports
             // Zero_5_Minimum_Method.
-            m_MinLongitudinalSteelRatioMethod = -1 * double.Parse(1.ToString());
+            m_MinLongitudinalSteelRatioMethod = -1;
             // Used as the custom ratio if the user picks Customized before ever entering a
             // positive value.
             m_MinLongitudinalSteelRatioMethod_LastValue = 0.01;

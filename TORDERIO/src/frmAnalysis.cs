@@ -145,12 +145,12 @@ namespace TORDERIO
                 activeCaseDictionary.TryGetValue(activeCaseID, out m_ActiveCase);
                 if (m_ActiveCase != null)
                 {
-                activeFoundationDictionary.TryGetValue(m_ActiveCase.FoundationID, out m_ActiveFoundation);
-                activeGeotechnicalDictionary.TryGetValue(m_ActiveCase.GeotechnicalID, out m_ActiveGeotechnical);
-                activeLoadDictionary.TryGetValue(m_ActiveCase.LoadID, out m_ActiveLoad);
-                activeBackfillDictionary.TryGetValue(m_ActiveCase.BackfillID, out m_ActiveBackfill);
-                activeConcreteDictionary.TryGetValue(m_ActiveCase.ConcreteID, out m_ActiveConcrete);
-                activeOutputDataDictionary.TryGetValue(m_ActiveCase.OutputDataID, out m_ActiveOutputData);
+                    activeFoundationDictionary.TryGetValue(m_ActiveCase.FoundationID, out m_ActiveFoundation);
+                    activeGeotechnicalDictionary.TryGetValue(m_ActiveCase.GeotechnicalID, out m_ActiveGeotechnical);
+                    activeLoadDictionary.TryGetValue(m_ActiveCase.LoadID, out m_ActiveLoad);
+                    activeBackfillDictionary.TryGetValue(m_ActiveCase.BackfillID, out m_ActiveBackfill);
+                    activeConcreteDictionary.TryGetValue(m_ActiveCase.ConcreteID, out m_ActiveConcrete);
+                    activeOutputDataDictionary.TryGetValue(m_ActiveCase.OutputDataID, out m_ActiveOutputData);
                 }
                 else
                 {

@@ -370,11 +370,11 @@ namespace TORDERIO
 
 
                     timeElapsed = new TimeSpan(0, 0, 0);
+                    // The file below is created anew, so the count starts again too.
+                    totalDownloaded = 0;
 
                     if (totalBytes <= 0)
                     {
-                        totalDownloaded = 0;
-
                         webRequest = (HttpWebRequest)WebRequest.Create(downloadFrom);
                         webRequest.Method = "HEAD";
 

@@ -207,17 +207,29 @@ namespace TORDERIO
 			{
 				m_dbConnTORDERIO = TORDERIO.Database.DBHelper.GetConnection();
 				m_dbConnTORDERIO.Open();
-                // The schema upgrade runs before the lock is taken and before any adapter queries
-                // the tables.
-                updateResult = TORDERIO.Database.DBUpdater.Run(m_dbConnTORDERIO, CSettings.Get.DBPath);
-                // Only a cancelled or failed upgrade stops the open. Every other result is
-                // returned to the caller after the lock is obtained.
-                switch (updateResult)
+                // A refused or failed upgrade closes the connection again, so the next Open starts
+                // over with it.
+                try
                 {
-                    case TORDERIO.Database.UpdateResult.UpdateCanceled:
-                        throw new TORDERIO.Database.TORDERIODatabaseException(updateResult, "The database must be updated for this version of TORDERIO Tools to run.", TORDERIO.Database.DBUpdater.LastError);
-                    case TORDERIO.Database.UpdateResult.UpdateFailed:
-                        throw new TORDERIO.Database.TORDERIODatabaseException(updateResult, "The database failed to update.", TORDERIO.Database.DBUpdater.LastError);
+                    // The schema upgrade runs before the lock is taken and before any adapter queries
+                    // the tables.
+                    updateResult = TORDERIO.Database.DBUpdater.Run(m_dbConnTORDERIO, CSettings.Get.DBPath);
+                    // Only a cancelled or failed upgrade stops the open. Every other result is
+                    // returned to the caller after the lock is obtained.
+                    switch (updateResult)
+                    {
+                        case TORDERIO.Database.UpdateResult.UpdateCanceled:
+                            throw new TORDERIO.Database.TORDERIODatabaseException(updateResult, "The database must be updated for this version of TORDERIO Tools to run.", TORDERIO.Database.DBUpdater.LastError);
+                        case TORDERIO.Database.UpdateResult.UpdateFailed:
+                            throw new TORDERIO.Database.TORDERIODatabaseException(updateResult, "The database failed to update.", TORDERIO.Database.DBUpdater.LastError);
+                    }
+                }
+                catch
+                {
+                    // No lock is held yet, so the connection is only closed.
+                    m_dbConnTORDERIO.Close();
+                    m_dbConnTORDERIO = null;
+                    throw;
                 }
 
                 // Failing to get the lock aborts the open with DatabaseLockException, before any
@@ -390,11 +402,12 @@ namespace TORDERIO
                 }
                 result = MessageBox.Show(CSystemState.getLastOpenTopMostForm(), prompt, "Database Lock Lost", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button2);
             }
-            // Application.Exit only requests shutdown; this method still returns, and the caller
-            // carries on with its database work.
+            // Application.Exit only requests shutdown, so the throw stops the caller's database
+            // work, which no longer holds the lock.
             if(result == DialogResult.Cancel)
             {
                 Application.Exit();
+                throw new TORDERIO.Database.DatabaseLockException("The database lock has been lost.");
             }
         }
 

@@ -209,12 +209,12 @@ namespace TORDERIO {
                 // counts as a change, because NaN never equals itself.
                 bool changed = !(englishValue == value);
                 englishValue = value;
-                // The metric value is converted from the signed input before the absolute value is
-                // taken, so with ForcePositive a value of -2 keeps a negative metric counterpart.
-                UnitConverter.convert(englishUnits, metricUnits, englishValue, out metricValue);
+                // The absolute value is taken before the metric value is converted from it, so with
+                // ForcePositive both are positive.
                 if (forcePositive) {
                     englishValue = Math.Abs(englishValue);
                 }
+                UnitConverter.convert(englishUnits, metricUnits, englishValue, out metricValue);
 
                 // UpdateText does nothing during typing, so programmatic sets reformat the box and
                 // keystrokes do not.
@@ -242,12 +242,12 @@ namespace TORDERIO {
             set {
                 bool changed = !(metricValue == value);
                 metricValue = value;
-                // Mirror of the ValueEnglish setter: English is derived from the signed metric
-                // value before the absolute value is taken.
-                UnitConverter.convert(metricUnits, englishUnits, metricValue, out englishValue);
+                // Mirror of the ValueEnglish setter: English is derived from the metric value
+                // after the absolute value is taken.
                 if (forcePositive) {
                     metricValue = Math.Abs(metricValue);
                 }
+                UnitConverter.convert(metricUnits, englishUnits, metricValue, out englishValue);
 
                 UpdateText();
                 if (changed && ValueChanged != null) {

@@ -346,12 +346,11 @@ namespace TORDERIO
                 // open.
                 if (m_Backfill.CheckForMultipleAssociations())
                 {
-                    // The model is written before validation. When validation fails, the edited
-                    // values already sit in m_Backfill and the form stays open.
-                    UnloadControls(m_Backfill);
-
+                    // The model is written only once the controls validate. When validation fails,
+                    // m_Backfill keeps its values and the form stays open.
                     if (ValidateData(m_Backfill))
                     { 
+                        UnloadControls(m_Backfill);
                         if (m_NewBackfill)
                             RaiseAddBackfillEvent();
                         else

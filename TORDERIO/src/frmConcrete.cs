@@ -399,6 +399,11 @@ namespace TORDERIO
             if (m_Concrete != null) m_Concrete.DirtyFlag = true;
         }
 
+        private void txtConcreteName_TextChanged(object sender, EventArgs e)
+        {
+            if (m_Concrete != null) m_Concrete.DirtyFlag = true;
+        }
+
         private void txtSteel_TextChanged(object sender, EventArgs e)
         {
             if (m_Concrete != null) m_Concrete.DirtyFlag = true;
@@ -482,17 +487,17 @@ namespace TORDERIO
 
         private void cmdOk_Click(object sender, EventArgs e)
         {
-            // When the entry is dirty, the controls are copied into m_Concrete before validation.
-            // If validation then fails, m_Concrete already holds the entered values and the dialog
-            // stays open. If CheckForMultipleAssociations returns false, nothing is copied and the
-            // dialog stays open.
+            // When the entry is dirty, the rules check the controls, and only values that pass are
+            // copied into m_Concrete. If validation fails, m_Concrete keeps its values and the
+            // dialog stays open. If CheckForMultipleAssociations returns false, nothing is copied
+            // and the dialog stays open.
             if (m_Concrete.DirtyFlag)
             {
                 if (m_Concrete.CheckForMultipleAssociations())
                 {
-                    UnloadControls(m_Concrete);
                     if (ValidateData(m_Concrete))
                     {
+                        UnloadControls(m_Concrete);
                         // An entry created or cloned in LoadData raises the add event. An entry
                         // loaded directly raises the update event.
                         if (m_NewConcrete)
@@ -1422,6 +1427,7 @@ namespace TORDERIO
             this.txtConcreteName.Name = "txtConcreteName";
             this.txtConcreteName.Size = new System.Drawing.Size(183, 22);
             this.txtConcreteName.TabIndex = 1;
+            this.txtConcreteName.TextChanged += new System.EventHandler(this.txtConcreteName_TextChanged);
             // 
             // label2
             // 
@@ -1573,6 +1579,7 @@ namespace TORDERIO
             this.tucTieSteel.Value = double.NaN;
             this.tucTieSteel.ValueEnglish = double.NaN;
             this.tucTieSteel.ValueMetric = double.NaN;
+            this.tucTieSteel.TextChanged += new System.EventHandler(this.txtSteel_TextChanged);
             // 
             // tucLongSteel
             // 

@@ -256,10 +256,11 @@ namespace TORDERIO
                 // If the user declines, nothing is written and the form stays open.
                 if (proceed)
                 {
-                    UnloadControls(m_Foundation);
-                    // On a failed validation the form stays open so the fields can be corrected.
+                    // On a failed validation the form stays open so the fields can be corrected, and
+                    // m_Foundation is written only once they validate.
                     if (ValidateData(m_Foundation))
                     {
+                        UnloadControls(m_Foundation);
                         //remove foundation association from associated cases
                         if (m_CasesToDisassociate != null)
                         {

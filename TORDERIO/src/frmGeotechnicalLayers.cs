@@ -401,16 +401,17 @@ namespace TORDERIO{
         var layerTypeIndex = (LayerTypes)cboLayerType.SelectedIndex;
         // The depth is the bottom of the layer, so rock must not end shallower than any soil, and
         // soil must not end deeper than any rock. For example, with a soil layer ending at 20, a
-        // rock layer ending at 15 is blocked. Null entries in Layers are skipped.
+        // rock layer ending at 15 is blocked. Null entries in Layers and the layer being edited
+        // are skipped.
         if (layerTypeIndex == LayerTypes.Rock
-          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Soil && l.DepthToBottomOfLayer > tucDepth.ValueEnglish)){
+          && m_Geotechnical.Layers.Any(l => l != null && l != m_Layer && l.LayerType == LayerTypes.Soil && l.DepthToBottomOfLayer > tucDepth.ValueEnglish)){
           validationDisplay.AddMessage(new ValidationMessage(ValidationGroup_DepthSequence,
             "RockLowDepth",
             ValidationSeverity.Blocker,
             new FieldReference("Rock layers", cboLayerType), " cannot be ", new FieldReference("above", tucDepth), " soil layers"));
         }
         else if (layerTypeIndex == LayerTypes.Soil
-          && m_Geotechnical.Layers.Any(l => l != null && l.LayerType == LayerTypes.Rock && l.DepthToBottomOfLayer < tucDepth.ValueEnglish)){
+          && m_Geotechnical.Layers.Any(l => l != null && l != m_Layer && l.LayerType == LayerTypes.Rock && l.DepthToBottomOfLayer < tucDepth.ValueEnglish)){
           validationDisplay.AddMessage(new ValidationMessage(ValidationGroup_DepthSequence,
             "RockLowDepth",
             ValidationSeverity.Blocker,

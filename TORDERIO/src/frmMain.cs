@@ -1664,7 +1664,6 @@ namespace TORDERIO
         /// </summary>
         private void treeProjects_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            m_CaseIDForLibraryNodeSelectedInProjectTree = 0;
             switch (e.Button)
             {
                 case MouseButtons.Right:
@@ -1672,6 +1671,9 @@ namespace TORDERIO
                     this.setActiveNode(this.treeProjects.SelectedNode);
                     break;
                 case MouseButtons.Left:
+                    // No AfterSelect comes for the node already selected in this tree, though a
+                    // selection in the other tree may have taken its place as the active node.
+                    if (e.Node == this.treeProjects.SelectedNode) this.setActiveNode(e.Node);
                     break;
                 case MouseButtons.None:
                 case MouseButtons.Middle:
@@ -1777,6 +1779,7 @@ namespace TORDERIO
         /// </summary>
         private void setActiveNode(TreeNode selectedNode)
         {
+            m_CaseIDForLibraryNodeSelectedInProjectTree = 0;
             if (selectedNode.Parent != null)
             {
                 this.setActiveNode(selectedNode.Parent);
@@ -2789,9 +2792,9 @@ namespace TORDERIO
         #endregion
 
         /// <summary>
-        /// Zeroed on every node click in either tree and set by setActiveNode only for a library
-        /// item under a case node. The Open... methods pass it to the editor, and a positive value
-        /// means the editor was opened for that case.
+        /// Zeroed by setActiveNode and on a node click in the library tree, and set by setActiveNode
+        /// only for a library item under a case node. The Open... methods pass it to the editor, and a
+        /// positive value means the editor was opened for that case.
         /// </summary>
         private long m_CaseIDForLibraryNodeSelectedInProjectTree = 0;
 
@@ -2801,6 +2804,9 @@ namespace TORDERIO
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    // No AfterSelect comes for the node already selected in this tree, though a
+                    // selection in the other tree may have taken its place as the active node.
+                    if (e.Node == this.treeLibraries.SelectedNode) this.setActiveNode(e.Node);
                     break;
                 case MouseButtons.Right:
                     this.treeLibraries.SelectedNode = e.Node;

@@ -224,11 +224,11 @@ public class frmPerformance : Form, IFADDataSectionForms
         }
         else if (m_Performance.CheckForMultipleAssociations())
         {
-            // The form's values are written into m_Performance before validation runs, so they
-            // stay in the object even when validation fails and the dialog stays open.
-            UnloadControls(m_Performance); //Pulls the information off the form and into the class object.
+            // The rules read the form, so the values reach m_Performance only once they validate,
+            // and a refused OK followed by Cancel leaves the caller's object as it was.
             if (ValidateData(m_Performance))
             {
+                UnloadControls(m_Performance); //Pulls the information off the form and into the class object.
                 //Need to check if this is a new or updated performance
                 if (m_NewPerformance)
                     RaiseAddPerformanceEvent();

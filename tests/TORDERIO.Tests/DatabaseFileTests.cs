@@ -64,6 +64,8 @@ namespace TORDERIO.Tests
 
             DBHelper.UpdateStoredSchemaMinCompatibleVersion(DBUpdater.CURRENT_SCHEMA_VERSION + 1, CDatabase.dbConnTORDERIO);
             Assert.Equal(UpdateResult.CurrentSchemaNewer, main.OpenDatabase(path, OpeningMode.Open));
+            // The refused file keeps no connection, so the next open goes through the upgrade check again.
+            Assert.Null(CDatabase.dbConnTORDERIO);
         }
 
         [Fact]

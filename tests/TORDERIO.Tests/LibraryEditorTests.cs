@@ -81,7 +81,14 @@ namespace TORDERIO.Tests
             Assert.True(Ok(dlg), Messages(dlg));
 
             Reopen(path);
-            Assert.Equal(2.0, CSystemState.FoundationCollection.Values.Single().AboveGround);
+            f = CSystemState.FoundationCollection.Values.Single();
+            Assert.Equal(2.0, f.AboveGround);
+            // A refused OK, then Cancel, leaves the foundation as it was.
+            dlg.LoadData(f);
+            Type(dlg, "tucStickup", "x");
+            Assert.False(Ok(dlg));
+            Click(dlg, "cmdCancel");
+            Assert.Equal(2.0, f.AboveGround);
             dlg.LoadData(null);
             Type(dlg, "txtFoundationName", "F1");
             Type(dlg, "tucDiameter", "3");
@@ -112,6 +119,8 @@ namespace TORDERIO.Tests
                 new object[] { g.Name, g.DepthToWater, g.NominalProperties, Math.Round(g.Layers[0].DepthToBottomOfLayer, 6), g.Layers[0].LayerType, Math.Round(g.Layers[1].DepthToBottomOfLayer, 3) });
             dlg.LoadData(g);
             Assert.Equal(2, Get<DataGridView>(dlg, "gridGeotechnical").Rows.Count);
+            // The soil layer edited into a shallower rock layer is not held back by its own stored entry.
+            Assert.True(AddLayer(dlg, g, 0, LayerTypes.Rock, "3", "22", "1000", "0", "100", "150"));
             // A depth that is no number, OK clicked in the shown layer editor: it stays open with its message.
             using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
             {
@@ -136,19 +145,20 @@ namespace TORDERIO.Tests
             Assert.NotNull(CSystemState.getGeotechnicalByName("G2"));
         }
 
-        /// <summary>The layer editor as Add layer opens it, in metric units; true when OK saved the layer.</summary>
+        /// <summary>The layer editor as Add layer (or Edit, for a slot that holds a layer) opens it, in metric
+        /// units; true when OK saved the layer.</summary>
         private static bool AddLayer(frmGeotechnical owner, CGeotechnical geo, int index, LayerTypes type, params string[] metric)
         {
             using (frmGeotechnicalLayers lay = new frmGeotechnicalLayers())
             {
-                Call(lay, "LoadData", geo, index, true, Get<object>(owner, "m_dbTransaction"));
+                Call(lay, "LoadData", geo, index, geo.Layers[index] == null, Get<object>(owner, "m_dbTransaction"));
                 Get<ComboBox>(lay, "cboUnitType").SelectedIndex = 1;
                 Get<ComboBox>(lay, "cboLayerType").SelectedIndex = (int)type;
                 string[] fields = { "tucDepth", "tucWeight", "tucPressuremeter", "tucFriction", "tucStrength", "tucRockStrength" };
                 for (int i = 0; i < fields.Length; i++)
                     Type(lay, fields[i], metric[i]);
                 Call(lay, "cmdOk_Click", lay, EventArgs.Empty);
-                bool saved = geo.Layers[index] != null;
+                bool saved = lay.DialogResult == DialogResult.OK;
                 if (!saved)
                     Assert.Contains("Rock layers cannot be above soil layers", Messages(lay));
                 return saved;
@@ -178,7 +188,15 @@ namespace TORDERIO.Tests
             Assert.True(Ok(dlg), Messages(dlg));
 
             Reopen(path);
-            Assert.Equal(3.0, CSystemState.PerformanceCollection.Values.Single().TotalDeflection);
+            p = CSystemState.PerformanceCollection.Values.Single();
+            Assert.Equal(3.0, p.TotalDeflection);
+            // A refused OK, then Cancel, leaves the criteria as they were.
+            dlg.LoadData(p);
+            Type(dlg, "tucTotalDeflection", "9");
+            Type(dlg, "txtPerformanceName", "");
+            Assert.False(Ok(dlg));
+            Click(dlg, "cmdCancel");
+            Assert.Equal(new object[] { "P1", 3.0 }, new object[] { p.Name, p.TotalDeflection });
             dlg.LoadData(null);
             Type(dlg, "txtPerformanceName", "P1");
             Assert.False(Ok(dlg));
@@ -225,6 +243,12 @@ namespace TORDERIO.Tests
             dlg.LoadData(concrete);
             Assert.Equal(1, Get<ComboBox>(dlg, "cboxDeformationModulus").SelectedIndex);
             Assert.Equal(derivedModulus, English(dlg, "tucPressuremeter"), 6);
+            // A refused OK, then Cancel, leaves the backfill as it was.
+            double annulus = concrete.AnnulusThickness;
+            Type(dlg, "tucAnnulus", "x");
+            Assert.False(Ok(dlg));
+            Click(dlg, "cmdCancel");
+            Assert.Equal(annulus, concrete.AnnulusThickness);
 
             dlg.LoadData(null);
             dlg.Show();
@@ -259,6 +283,24 @@ namespace TORDERIO.Tests
             Assert.Equal(new object[] { "C1", 4.0, 3.0, 2, CConcrete.ShearStress.ACI }, new object[] { c.Name, Math.Round(c.ConcreteStrength, 3),
                 Math.Round(c.Cover, 6), c.BarMultiple, c.ShearStressMethod });
             Assert.Equal(2.5, CSystemState.DefaultConcreteData.Cover);
+            // A tie steel strength alone, then a rename alone, are saved by OK; a refused OK, then
+            // Cancel, leaves the entry as it was.
+            dlg.LoadData(c);
+            Type(dlg, "tucTieSteel", "50");
+            Assert.True(Ok(dlg), Messages(dlg));
+            Reopen(path);
+            c = CSystemState.ConcreteCollection.Values.Single();
+            dlg.LoadData(c);
+            Type(dlg, "txtConcreteName", "C2");
+            Assert.True(Ok(dlg), Messages(dlg));
+            dlg.LoadData(c);
+            Type(dlg, "tucCover", "x");
+            Assert.False(Ok(dlg));
+            Click(dlg, "cmdCancel");
+            Assert.Equal(3.0, Math.Round(c.Cover, 6));
+            Reopen(path);
+            c = CSystemState.ConcreteCollection.Values.Single();
+            Assert.Equal(new object[] { "C2", 50.0 }, new object[] { c.Name, c.TieSteelStrength });
             dlg.LoadData(null);
             Assert.Equal(2.5, English(dlg, "tucCover"));
             Type(dlg, "txtConcreteName", "(default)");
@@ -278,6 +320,14 @@ namespace TORDERIO.Tests
             Assert.Equal("F2", Get<TextBox>(main.dlgFoundation, "txtFoundationName").Text);
             Assert.True(Get<RadioButton>(main.dlgFoundation, "rdoDirectEmbedded").Checked);
             Assert.Equal(2.5, Shown(main.dlgFoundation, "tucDiameter"));
+            // A minus, imported in either unit system, is dropped from the value in both.
+            ComboBox units = Get<ComboBox>(main.dlgFoundation, "cboUnitType");
+            Assert.True(Import(main.dlgFoundation, "F2,Direct Embedded Pole,-2.5,1"));
+            units.SelectedIndex = 1;
+            Assert.Equal(0.762, Shown(main.dlgFoundation, "tucDiameter"), 6);
+            Assert.True(Import(main.dlgFoundation, "F2,Direct Embedded Pole,-0.762,1"));
+            units.SelectedIndex = 0;
+            Assert.Equal(2.5, Shown(main.dlgFoundation, "tucDiameter"), 6);
 
             main.dlgPerformance.LoadData(null);
             Assert.True(Import(main.dlgPerformance, "P2\t2\t1\t0.5\t0.25"));

@@ -378,8 +378,8 @@ namespace TORDERIO.Database
         public static void Update_10_to_11(OleDbConnection conn, DataView tableSchema, DataView columnSchema)
         {
             // Changes the column to FLOAT and negates the stored values, e.g. 1 becomes -1 and 2
-            // becomes -2. Running this twice would flip the signs back, so it must run only once
-            // per file.
+            // becomes -2. Running this twice would flip the signs back, so it runs only while the
+            // column is not FLOAT yet.
             int minSteelRatioMethodType = DBHelper.GetColumnType("Concrete", "MinLongitudinalSteelRatioMethod", columnSchema);
             if (minSteelRatioMethodType != 0 && minSteelRatioMethodType != (int)OleDbType.Double)
             {

@@ -364,7 +364,7 @@ namespace TORDERIO.Database
             if (ActiveMode == Mode.Always)
             {
                 // Rerunning the steps relies on each step checking the schema first. Step 10 to 11
-                // is not idempotent and negates its values again on every run.
+                // negates its values only while the column is not FLOAT yet.
                 activeSchemaVersion = 0;
             }
 

@@ -33,6 +33,14 @@ namespace TORDERIO.Tests
             return f.DialogResult == DialogResult.OK;
         }
 
+        /// <summary>Types the text, presses OK, which must refuse it, then Cancel.</summary>
+        private static void CancelAfterRefusedOk(Form f, string control, string text)
+        {
+            Type(f, control, text);
+            Assert.False(Ok(f));
+            Click(f, "cmdCancel");
+        }
+
         private static string Messages(Form f)
         {
             return string.Join(" | ", Get<ValidationMessageList>(f, "validationDisplay").Select(m => m.Value.ToText()));
@@ -85,9 +93,7 @@ namespace TORDERIO.Tests
             Assert.Equal(2.0, f.AboveGround);
             // A refused OK, then Cancel, leaves the foundation as it was.
             dlg.LoadData(f);
-            Type(dlg, "tucStickup", "x");
-            Assert.False(Ok(dlg));
-            Click(dlg, "cmdCancel");
+            CancelAfterRefusedOk(dlg, "tucStickup", "x");
             Assert.Equal(2.0, f.AboveGround);
             dlg.LoadData(null);
             Type(dlg, "txtFoundationName", "F1");
@@ -193,9 +199,7 @@ namespace TORDERIO.Tests
             // A refused OK, then Cancel, leaves the criteria as they were.
             dlg.LoadData(p);
             Type(dlg, "tucTotalDeflection", "9");
-            Type(dlg, "txtPerformanceName", "");
-            Assert.False(Ok(dlg));
-            Click(dlg, "cmdCancel");
+            CancelAfterRefusedOk(dlg, "txtPerformanceName", "");
             Assert.Equal(new object[] { "P1", 3.0 }, new object[] { p.Name, p.TotalDeflection });
             dlg.LoadData(null);
             Type(dlg, "txtPerformanceName", "P1");
@@ -245,9 +249,7 @@ namespace TORDERIO.Tests
             Assert.Equal(derivedModulus, English(dlg, "tucPressuremeter"), 6);
             // A refused OK, then Cancel, leaves the backfill as it was.
             double annulus = concrete.AnnulusThickness;
-            Type(dlg, "tucAnnulus", "x");
-            Assert.False(Ok(dlg));
-            Click(dlg, "cmdCancel");
+            CancelAfterRefusedOk(dlg, "tucAnnulus", "x");
             Assert.Equal(annulus, concrete.AnnulusThickness);
 
             dlg.LoadData(null);
@@ -294,9 +296,7 @@ namespace TORDERIO.Tests
             Type(dlg, "txtConcreteName", "C2");
             Assert.True(Ok(dlg), Messages(dlg));
             dlg.LoadData(c);
-            Type(dlg, "tucCover", "x");
-            Assert.False(Ok(dlg));
-            Click(dlg, "cmdCancel");
+            CancelAfterRefusedOk(dlg, "tucCover", "x");
             Assert.Equal(3.0, Math.Round(c.Cover, 6));
             Reopen(path);
             c = CSystemState.ConcreteCollection.Values.Single();

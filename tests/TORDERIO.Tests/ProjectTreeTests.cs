@@ -177,11 +177,12 @@ namespace TORDERIO.Tests
             Assert.Equal(new[] { "Shaft", "Pole" }, main.treeLibraries.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             // A click on the selected foundation, as a double click's first one, keeps the case the
             // editor is opened for, also when the other tree's selection was active in between.
+            var leftClick = new TreeNodeMouseClickEventArgs(caseNode.Nodes[0], MouseButtons.Left, 1, 0, 0);
             Select(main, caseNode.Nodes[0]);
-            Call(main, "treeProjects_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(caseNode.Nodes[0], MouseButtons.Left, 1, 0, 0));
+            Call(main, "treeProjects_NodeMouseClick", null, leftClick);
             Assert.Equal(c.CaseID, Get<long>(main, "m_CaseIDForLibraryNodeSelectedInProjectTree"));
             main.treeLibraries.SelectedNode = main.treeLibraries.Nodes[0].Nodes[1];
-            Call(main, "treeProjects_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(caseNode.Nodes[0], MouseButtons.Left, 1, 0, 0));
+            Call(main, "treeProjects_NodeMouseClick", null, leftClick);
             Assert.Equal(new object[] { c.CaseID, "Shaft" }, new object[] { Get<long>(main, "m_CaseIDForLibraryNodeSelectedInProjectTree"), Get<CFoundation>(main, "m_SelectedFoundation").FoundationName });
             Select(main, caseNode);
             Call(main, "contextMenuCaseNode_Opening", null, new System.ComponentModel.CancelEventArgs());
